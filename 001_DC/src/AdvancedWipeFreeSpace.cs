@@ -1,0 +1,102 @@
+using System.ComponentModel;
+using System.IO;
+
+namespace DC
+{
+	/// <summary>
+	/// This class provides the client with a scanner/cleaner module which
+	/// can overwrite free space on the disks.
+	/// </summary>
+
+	public class AdvancedWipeFreeSpace : Scanner
+	{
+		#region Variables
+		int _stepCount;
+		int _stepDone;
+		#endregion
+
+		#region Constructors
+		/// <summary>
+		/// Returns an instance of the scanner.
+		/// </summary>
+		public AdvancedWipeFreeSpace()
+		{
+		}
+		#endregion
+
+		#region Overridables
+
+		/// <summary>
+		/// Finds the disks in the system.
+		/// </summary>
+		public override void Analyse(BackgroundWorker worker, DoWorkEventArgs ea)
+		{
+			foreach (DriveInfo drive in DriveInfo.GetDrives())
+			{
+				// Try to cancel if need
+				if (worker.CancellationPending)
+				{
+					return;
+				}
+
+				if (drive.IsReady && drive.DriveType == DriveType.Fixed)
+				{
+					var wipe = new WipeItem(drive.Name);
+
+					AddItem(wipe);
+					OnFound(this, new FoundEventArgs(wipe));
+				}
+			}
+			return;
+		}
+
+		/// <summary>
+		/// Wipes the free space of each listed fixed drive and reports progress per step.
+		/// </summary>
+		public override int DeleteTargets(int howMany, bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
+		{
+			if (this.Items.Count == 0)
+			{
+				// to do the wiping later.
+				Analyse(worker, ea);
+			}
+
+			if (this.Items.Count == 0)
+			{
+				return 0;
+			}
+
+			this.DeletedCount = 0;
+
+			// _stepCount is never reset, so a second run adds to it and reports less than full
+			// progress.
+			for (int index = 0; index < this.Count; ++index)
+			{
+				var wfs = (WipeItem)this.Items[index];
+				wfs.Worker = worker;
+				// The handler is added on every run, so go runs more than once per step after
+				// repeated runs.
+				wfs.OnStepDone += go;
+				this._stepCount = this._stepCount + wfs.StepsToDo;
+			}
+
+			foreach (IItem intem in this.Items)
+			{
+				if (((WipeItem)intem).DeleteTarget(whipeFreeSpace))
+				{
+					this.DeletedCount++;
+				}
+			}
+
+			return this.DeletedCount;
+		}
+
+		private void go()
+		{
+			this._stepDone++;
+			// Percent of all steps; with 4 of 8 steps done it reports 50.
+			this.OnDelete(this, 100f * this._stepDone / this._stepCount);
+		}
+		#endregion
+	}
+}

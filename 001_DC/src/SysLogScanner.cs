@@ -1,0 +1,44 @@
+using System;
+using System.ComponentModel;
+
+namespace DC
+{
+	/// <summary>
+	/// Collects Windows system logs, setup logs, scheduler logs and archived error reports under
+	/// the Windows directory and the user's local application data.
+	/// </summary>
+	public class SysLogScanner : FileScanner
+	{
+		public SysLogScanner()
+		{
+			// Paths are built by plain concatenation, so an unset windir yields paths relative to
+			// the working directory.
+			string text = Environment.GetEnvironmentVariable("windir");
+			ScanPaths.AddRange(new FileScanner.ScanPath[]
+			{
+				new FileScanner.ScanPath(text, false),
+				new FileScanner.ScanPath(text + "\\debug\\", false),
+				new FileScanner.ScanPath(text + "", true),
+				new FileScanner.ScanPath(text + "\\Tasks", true),
+				new FileScanner.ScanPath(text + "\\ntbtlog.txt", false),
+				new FileScanner.ScanPath(text + "\\Panther", true),
+				new FileScanner.ScanPath(text + "\\setupact.log", false),
+				new FileScanner.ScanPath(text + "\\setupapi.log", true),
+				new FileScanner.ScanPath(text + "\\inf\\setupapi.app.log", false),
+				new FileScanner.ScanPath(text + "\\inf\\setupapi.dev.log", false),
+				new FileScanner.ScanPath(text + "\\SchedLgU.Txt", true),
+				new FileScanner.ScanPath(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Microsoft\\Windows\\WER\\ReportArchive\\", true)
+			});
+			// An empty filter is handed to the base scanner as the match pattern for every path.
+			this.FindWhat = "";
+		}
+
+		public override void Analyse(BackgroundWorker worker, DoWorkEventArgs ea)
+		{
+			// The started event is raised before the base scan so listeners see it ahead of any
+			// found item.
+			base.OnScanStarted(this);
+			base.Analyse(worker, ea);
+		}
+	}
+}
