@@ -5,7 +5,7 @@ namespace DC
 	/// </summary>
 	public class ChCompactDatabaseScanner : CompactDatabaseScanner 
 	{
-		public ChCompactDatabaseScanner() : base(new string[] { d.zt() }, "*") { }
+		public ChCompactDatabaseScanner() : base(new string[] { ChromePaths.defaultProfilePath() }, "*") { }
 
 		public override bool RequireClosing
 		{

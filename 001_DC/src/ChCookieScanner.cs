@@ -21,7 +21,7 @@ namespace DC
             /// </summary>
             public CookieChromeFileScanner()
             {
-                var filePath = d.zt();
+                var filePath = ChromePaths.defaultProfilePath();
                 ScanPaths.Add(new ScanPath(filePath + "\\Cache",false));
                 FindWhat = "Cache_Data";
             }
@@ -31,7 +31,7 @@ namespace DC
         {
             public CookieChromeFileScanner2()
             {
-                var filePath = d.zt();
+                var filePath = ChromePaths.defaultProfilePath();
                 ScanPaths.Add(new ScanPath(filePath + "\\Media Cache", true));
                 FindWhat = "Media Cache";
             }
@@ -58,10 +58,13 @@ namespace DC
         {
             if (worker.CancellationPending) return;
 
+            m_fileScanner.Analyse(worker, ea);
+            m_fileScanner2.Analyse(worker, ea);
+
             // The Cookies file is copied first, because Chrome may hold it locked.
             var tempFile = PathExtensions.GetTempFileName(Path.GetTempPath(), MethodBase.GetCurrentMethod());
 
-            foreach (var profilePath in d.cj())
+            foreach (var profilePath in ChromePaths.getProfilePaths())
             {
                 string path = Path.Combine(profilePath, "Cookies");
                 if (File.Exists(path))
@@ -101,13 +104,12 @@ namespace DC
 
                                     try
                                     {
-                                        // The column order is creation_utc, host_key, name. Index
-                                        // 2 is read as the time and index 0 as the host. When a
-                                        // read does not match its type it throws, and that row is
-                                        // logged and skipped.
-                                        long creationTimeUtcTicks = reader.GetInt64 ( 2 );
-                                        string hostKey = reader.GetString ( 0 );
-                                        string name = reader.GetString ( 1 );
+                                        // The columns are read in the order selected: creation_utc,
+                                        // host_key, name. A row whose values do not match these
+                                        // types throws, and is logged and skipped.
+                                        long creationTimeUtcTicks = reader.GetInt64 ( 0 );
+                                        string hostKey = reader.GetString ( 1 );
+                                        string name = reader.GetString ( 2 );
 
                                         var item = new CookieItem (
                                                        creationTimeUtcTicks,
@@ -161,14 +163,13 @@ namespace DC
             try
             {
                 // delete registered items
-                foreach ( var path in d.cj() )
+                foreach ( var path in ChromePaths.getProfilePaths() )
                 {
                     string dbFile = Path.Combine ( path, "Cookies" );
                     if (File.Exists(dbFile))
                     {
-                        // This connection is opened with Read Only=True, so the delete below works
-                        // only if SQLite allows writes on it.
-                        using (var connection = OpenConnection(dbFile))
+                        // The real database is opened writable for the delete.
+                        using (var connection = Db.OpenConnection(dbFile))
                         {
                             using (var command = connection.CreateCommand())
                             {

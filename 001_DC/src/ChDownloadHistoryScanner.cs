@@ -29,7 +29,7 @@ namespace DC
 		/// </summary>
 		public override void Analyse(BackgroundWorker worker, DoWorkEventArgs ea)
 		{
-			string chDatabasePath = Path.Combine(ChromePaths.appData(), "History");
+			string chDatabasePath = Path.Combine(ChromePaths.defaultProfilePath(), "History");
 			if (File.Exists(chDatabasePath))
 			{
 				if (worker != null && worker.CancellationPending) { return; }
@@ -92,11 +92,11 @@ namespace DC
 			// With nothing listed, the database is never opened.
 			if (totalCount == 0) { return 0; }
 
-			string chDatabasePath = Path.Combine(ChromePaths.appData(), "History");
+			string chDatabasePath = Path.Combine(ChromePaths.defaultProfilePath(), "History");
 
 			if (File.Exists(chDatabasePath))
 			{
-				SQLiteConnection dbc = new SQLiteConnection("Data Source=" + chDatabasePath + ";Version=3;New=False;Compress=False;Read Only=True");
+				SQLiteConnection dbc = Db.OpenConnection(chDatabasePath);
 				SQLiteCommand dbcmd = dbc.CreateCommand();
 				try
 				{

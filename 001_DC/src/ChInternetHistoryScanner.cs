@@ -110,9 +110,8 @@ namespace DC
 									object value = reader["last_visit_time"];
 									if (value != null && !(value is DBNull))
 									{
-                                        // The value is parsed as text into a DateTime; a parse
-                                        // failure escapes this method.
-                                        lastVisitTime = Convert.ToDateTime(value.ToString());
+                                        // Chrome stores microseconds since 1601-01-01 UTC.
+                                        lastVisitTime = new DateTime(1601, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddTicks(Convert.ToInt64(value) * 10);
                                     }
  									int count = 0;
                                     value = reader["visit_count"];

@@ -1,5 +1,6 @@
 #region Using directives
 
+using System.IO;
 
 #endregion
 
@@ -12,6 +13,12 @@ namespace DC
 	{
 		public ChSavedPasswordsScanner() : base()
 		{
+			// Each profile keeps its saved passwords in the "Login Data" database.
+			foreach (string profilePath in ChromePaths.getProfilePaths())
+			{
+				ScanPaths.Add(new ScanPath(Path.Combine(profilePath, "Login Data"), false));
+			}
+			FindWhat = "Login Data";
 		}
 	}
 }

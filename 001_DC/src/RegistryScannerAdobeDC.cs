@@ -73,9 +73,9 @@ namespace DC
                         string stringValue = stringObject is string ? stringObject.ToString() : u.dy(1798975891);
                         stringValue = ProcessStringValue(stringValue);
 
-                        // Records the subkey name alone as the key, not the full path under
-                        // KeyName, so deleting this item opens that name from the hive root.
-                        RegItem item = new RegItem(Hive, subkeyName, valueName, stringValue);
+                        // Records the subkey's full path under KeyName, which deleting this item
+                        // opens from the hive root.
+                        RegItem item = new RegItem(Hive, KeyName + "\\" + subkeyName, valueName, stringValue);
                         AddItem(item);
 
                         OnFound(this, new FoundEventArgs(item));

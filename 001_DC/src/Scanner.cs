@@ -82,10 +82,9 @@ namespace DC
 
 			for (var i = 0; i < Items.Count; i++)
 			{
-				// With howMany = 2 the check is i > 2, so indexes 0, 1 and 2 are visited and up to
-				// three items are deleted. Excluded items still use up indexes. A deep clean
-				// ignores howMany completely.
-				if (worker.CancellationPending || (!fromDeepClean && howMany != -1 && i > howMany))
+				// With howMany = 2 indexes 0 and 1 are visited, so up to two items are deleted.
+				// Excluded items still use up indexes. A deep clean ignores howMany completely.
+				if (worker.CancellationPending || (!fromDeepClean && howMany != -1 && i >= howMany))
 				{
 					break; 
 				}
@@ -206,6 +205,7 @@ namespace DC
 			return Description;
 		}
 
+		[XmlIgnore]
 		public List<IItem> Items = new List<IItem>();
 
 		protected List<string> ExcludedList = new List<string>();

@@ -25,13 +25,12 @@ namespace DC
 			{
 				foreach (var str in res)
 				{
-					if (str == null)
+					// RunCmdExeAnalyse adds an empty entry for every line without an address.
+					if (string.IsNullOrEmpty(str))
 					{
 						continue;
 					}
 
-					// This assumes each entry splits into at least two parts. Empty lines produce
-					// one part, and parts[1] then throws.
 					string[] parts = Regex.Split(str, u.dy(1798976815));
 
 					string key = parts[0].Trim();

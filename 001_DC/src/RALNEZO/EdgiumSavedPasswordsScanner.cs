@@ -1,11 +1,11 @@
 using System.Windows.Forms;
 
-namespace RALNEZO
+namespace DC
 {
     /// <summary>
-    /// Scanner for saved passwords; all scanning behaviour comes from EdgiumFileScanner.
+    /// Scanner for saved passwords; all scanning behaviour comes from ChSavedPasswordsScanner.
     /// </summary>
-    public class EdgiumSavedPasswordsScanner : EdgiumFileScanner
+    public class EdgiumSavedPasswordsScanner : ChSavedPasswordsScanner
     {
         #region Ct&Dt
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using Util;
 
-namespace RALNEZO
+namespace DC
 {
     /// <summary>
     /// EnvItem represents an environment variable
