@@ -146,7 +146,12 @@ namespace DC
 				// Reading stderr to the end keeps the child process from blocking when that pipe
 				// fills, while stdout is read asynchronously.
 				proc.StandardError.ReadToEnd();
-				proc.WaitForExit(10000);
+				// The timed wait can return before the last output lines are handled; once the
+				// process has exited, the wait without a timeout lets them finish.
+				if (proc.WaitForExit(10000))
+				{
+					proc.WaitForExit();
+				}
 			}
 			catch (Exception ex)
 			{
