@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 
 namespace Setup
@@ -29,6 +30,26 @@ namespace Setup
 			string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "DC");
 			Directory.CreateDirectory(folder);
 			return folder;
+		}
+
+		/// <summary>
+		/// The user's UI language as a culture name: the language alone ("en", "ru"), with the
+		/// region for Chinese ("zh-CN"); "en" where the UI culture is the invariant one.
+		/// </summary>
+		public static string MyCultureInfo()
+		{
+			CultureInfo culture = CultureInfo.CurrentUICulture;
+			if (string.IsNullOrEmpty(culture.Name))
+			{
+				return "en";
+			}
+
+			return culture.TwoLetterISOLanguageName == "zh" ? culture.Name : culture.TwoLetterISOLanguageName;
+		}
+
+		public static bool Is64BitOS
+		{
+			get { return Environment.Is64BitOperatingSystem; }
 		}
 
 		public static string ProgramFilesx86()

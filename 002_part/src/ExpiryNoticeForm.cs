@@ -42,7 +42,7 @@ public sealed class ExpiryNoticeForm : KryptonForm {
 	public ExpiryNoticeForm(int modules, int plugins, int endpoints, int timeseries, int users, LabelConfig lc) {
 		InitializeComponent();
 		InitializeBackgroundWorker();
-		this.Icon = ImageResources.ma();
+		this.Icon = ImageResources.Main;
 		// The culture must be set before any LocalizedStrings lookup below, or those lookups use
 		// the thread's UI culture.
 		LocalizedStrings.SetCulture(new CultureInfo(Mutual.MyCultureInfo()));

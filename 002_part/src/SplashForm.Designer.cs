@@ -45,13 +45,13 @@ public sealed partial class SplashForm
         // actionButton
         // 
         actionButton.Location = new Point(73, 395);
-        actionButton.Name = StringLookup.ku(182006532);
+        actionButton.Name = StringLookup.GetString(182006532);
         actionButton.Size = new Size(150, 35);
         actionButton.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
         actionButton.StateCommon.Border.Rounding = 0;
         actionButton.StateCommon.Border.Width = 0;
         actionButton.StateCommon.Content.ShortText.Color1 = Color.White;
-        actionButton.StateCommon.Content.ShortText.Font = new Font(StringLookup.ku(182001993), 11f, FontStyle.Bold, GraphicsUnit.Point, 0xcc);
+        actionButton.StateCommon.Content.ShortText.Font = new Font(StringLookup.GetString(182001993), 11f, FontStyle.Bold, GraphicsUnit.Point, 0xcc);
         actionButton.StateNormal.Back.Image = ImageResources.ei();
         actionButton.StateNormal.Back.ImageStyle = PaletteImageStyle.CenterMiddle;
         actionButton.StatePressed.Back.Image = ImageResources.ej();
@@ -59,7 +59,7 @@ public sealed partial class SplashForm
         actionButton.StateTracking.Back.Image = ImageResources.eh();
         actionButton.StateTracking.Back.ImageStyle = PaletteImageStyle.CenterMiddle;
         actionButton.TabIndex = 58;
-        actionButton.Values.Text = StringLookup.ku(182007225);
+        actionButton.Values.Text = StringLookup.GetString(182007225);
         actionButton.Click += ActionButton_Click;
         // 
         // slideWorker
@@ -70,28 +70,28 @@ public sealed partial class SplashForm
         // 
         titleLabel.AutoEllipsis = true;
         titleLabel.AutoSize = false;
-        titleLabel.Font = new Font(StringLookup.ku(182006640), 11f, FontStyle.Bold);
+        titleLabel.Font = new Font(StringLookup.GetString(182006640), 11f, FontStyle.Bold);
         titleLabel.ForeColor = Color.Black;
         titleLabel.Location = new Point(0, 72);
-        titleLabel.Name = StringLookup.ku(182007210);
+        titleLabel.Name = StringLookup.GetString(182007210);
         titleLabel.Size = new Size(296, 40);
-        titleLabel.StateCommon.Font = new Font(StringLookup.ku(182006640), 11f, FontStyle.Bold);
+        titleLabel.StateCommon.Font = new Font(StringLookup.GetString(182006640), 11f, FontStyle.Bold);
         titleLabel.StateCommon.TextColor = Color.Black;
-        titleLabel.Text = StringLookup.ku(182007181);
+        titleLabel.Text = StringLookup.GetString(182007181);
         titleLabel.TextAlign = ContentAlignment.MiddleCenter;
         // 
         // messageLabel
         // 
         messageLabel.AutoEllipsis = true;
         messageLabel.AutoSize = false;
-        messageLabel.Font = new Font(StringLookup.ku(182006640), 11f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
+        messageLabel.Font = new Font(StringLookup.GetString(182006640), 11f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
         messageLabel.ForeColor = Color.Black;
         messageLabel.Location = new Point(0, 180);
-        messageLabel.Name = StringLookup.ku(182006867);
+        messageLabel.Name = StringLookup.GetString(182006867);
         messageLabel.Size = new Size(296, 80);
-        messageLabel.StateCommon.Font = new Font(StringLookup.ku(182006640), 11f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
+        messageLabel.StateCommon.Font = new Font(StringLookup.GetString(182006640), 11f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
         messageLabel.StateCommon.TextColor = Color.Black;
-        messageLabel.Text = StringLookup.ku(182006837);
+        messageLabel.Text = StringLookup.GetString(182006837);
         messageLabel.TextAlign = ContentAlignment.MiddleCenter;
         // 
         // bullet1Picture
@@ -100,7 +100,7 @@ public sealed partial class SplashForm
         bullet1Picture.Image = ImageResources.ef();
         bullet1Picture.Location = new Point(16, 270);
         bullet1Picture.Margin = new Padding(0);
-        bullet1Picture.Name = StringLookup.ku(182001764);
+        bullet1Picture.Name = StringLookup.GetString(182001764);
         bullet1Picture.Size = new Size(15, 15);
         bullet1Picture.SizeMode = PictureBoxSizeMode.StretchImage;
         bullet1Picture.TabIndex = 64;
@@ -110,14 +110,14 @@ public sealed partial class SplashForm
         // 
         bullet1Label.AutoEllipsis = true;
         bullet1Label.AutoSize = false;
-        bullet1Label.Font = new Font(StringLookup.ku(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+        bullet1Label.Font = new Font(StringLookup.GetString(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
         bullet1Label.ForeColor = Color.Black;
         bullet1Label.Location = new Point(30, 270);
-        bullet1Label.Name = StringLookup.ku(182007025);
+        bullet1Label.Name = StringLookup.GetString(182007025);
         bullet1Label.Size = new Size(260, 26);
-        bullet1Label.StateCommon.Font = new Font(StringLookup.ku(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+        bullet1Label.StateCommon.Font = new Font(StringLookup.GetString(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
         bullet1Label.StateCommon.TextColor = Color.Black;
-        bullet1Label.Text = StringLookup.ku(182007009);
+        bullet1Label.Text = StringLookup.GetString(182007009);
         // 
         // bullet2Picture
         // 
@@ -125,7 +125,7 @@ public sealed partial class SplashForm
         bullet2Picture.Image = ImageResources.ef();
         bullet2Picture.Location = new Point(16, 300);
         bullet2Picture.Margin = new Padding(0);
-        bullet2Picture.Name = StringLookup.ku(182001754);
+        bullet2Picture.Name = StringLookup.GetString(182001754);
         bullet2Picture.Size = new Size(15, 15);
         bullet2Picture.SizeMode = PictureBoxSizeMode.StretchImage;
         bullet2Picture.TabIndex = 67;
@@ -135,14 +135,14 @@ public sealed partial class SplashForm
         // 
         bullet2Label.AutoEllipsis = true;
         bullet2Label.AutoSize = false;
-        bullet2Label.Font = new Font(StringLookup.ku(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+        bullet2Label.Font = new Font(StringLookup.GetString(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
         bullet2Label.ForeColor = Color.Black;
         bullet2Label.Location = new Point(30, 300);
-        bullet2Label.Name = StringLookup.ku(182006978);
+        bullet2Label.Name = StringLookup.GetString(182006978);
         bullet2Label.Size = new Size(260, 26);
-        bullet2Label.StateCommon.Font = new Font(StringLookup.ku(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+        bullet2Label.StateCommon.Font = new Font(StringLookup.GetString(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
         bullet2Label.StateCommon.TextColor = Color.Black;
-        bullet2Label.Text = StringLookup.ku(182006962);
+        bullet2Label.Text = StringLookup.GetString(182006962);
         // 
         // bullet3Picture
         // 
@@ -150,7 +150,7 @@ public sealed partial class SplashForm
         bullet3Picture.Image = ImageResources.ef();
         bullet3Picture.Location = new Point(16, 330);
         bullet3Picture.Margin = new Padding(0);
-        bullet3Picture.Name = StringLookup.ku(182001736);
+        bullet3Picture.Name = StringLookup.GetString(182001736);
         bullet3Picture.Size = new Size(15, 15);
         bullet3Picture.SizeMode = PictureBoxSizeMode.StretchImage;
         bullet3Picture.TabIndex = 70;
@@ -160,14 +160,14 @@ public sealed partial class SplashForm
         // 
         bullet3Label.AutoEllipsis = true;
         bullet3Label.AutoSize = false;
-        bullet3Label.Font = new Font(StringLookup.ku(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+        bullet3Label.Font = new Font(StringLookup.GetString(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
         bullet3Label.ForeColor = Color.Black;
         bullet3Label.Location = new Point(30, 330);
-        bullet3Label.Name = StringLookup.ku(182006920);
+        bullet3Label.Name = StringLookup.GetString(182006920);
         bullet3Label.Size = new Size(260, 26);
-        bullet3Label.StateCommon.Font = new Font(StringLookup.ku(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+        bullet3Label.StateCommon.Font = new Font(StringLookup.GetString(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
         bullet3Label.StateCommon.TextColor = Color.Black;
-        bullet3Label.Text = StringLookup.ku(182007674);
+        bullet3Label.Text = StringLookup.GetString(182007674);
         // 
         // bullet4Picture
         // 
@@ -175,7 +175,7 @@ public sealed partial class SplashForm
         bullet4Picture.Image = ImageResources.ef();
         bullet4Picture.Location = new Point(16, 360);
         bullet4Picture.Margin = new Padding(0);
-        bullet4Picture.Name = StringLookup.ku(182001726);
+        bullet4Picture.Name = StringLookup.GetString(182001726);
         bullet4Picture.Size = new Size(15, 15);
         bullet4Picture.SizeMode = PictureBoxSizeMode.StretchImage;
         bullet4Picture.TabIndex = 73;
@@ -185,21 +185,21 @@ public sealed partial class SplashForm
         // 
         bullet4Label.AutoEllipsis = true;
         bullet4Label.AutoSize = false;
-        bullet4Label.Font = new Font(StringLookup.ku(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+        bullet4Label.Font = new Font(StringLookup.GetString(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
         bullet4Label.ForeColor = Color.Black;
         bullet4Label.Location = new Point(30, 360);
-        bullet4Label.Name = StringLookup.ku(182007643);
+        bullet4Label.Name = StringLookup.GetString(182007643);
         bullet4Label.Size = new Size(260, 26);
-        bullet4Label.StateCommon.Font = new Font(StringLookup.ku(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+        bullet4Label.StateCommon.Font = new Font(StringLookup.GetString(182006640), 9.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
         bullet4Label.StateCommon.TextColor = Color.Black;
-        bullet4Label.Text = StringLookup.ku(182007626);
+        bullet4Label.Text = StringLookup.GetString(182007626);
         // 
         // logoPicture
         // 
         logoPicture.BackColor = Color.Transparent;
         logoPicture.Image = ImageResources.ex();
         logoPicture.Location = new Point(28, 124);
-        logoPicture.Name = StringLookup.ku(182007595);
+        logoPicture.Name = StringLookup.GetString(182007595);
         logoPicture.Size = new Size(240, 55);
         logoPicture.SizeMode = PictureBoxSizeMode.StretchImage;
         logoPicture.TabIndex = 81;
@@ -226,11 +226,11 @@ public sealed partial class SplashForm
         Controls.Add(actionButton);
         DoubleBuffered = true;
         FormBorderStyle = FormBorderStyle.None;
-        Name = StringLookup.ku(182007579);
+        Name = StringLookup.GetString(182007579);
         StartPosition = FormStartPosition.Manual;
         StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
         StateCommon.Border.Rounding = 10;
-        Text = StringLookup.ku(182007557);
+        Text = StringLookup.GetString(182007557);
         Load += SplashForm_Load;
         Shown += SplashForm_Shown;
         MouseClick += SplashForm_MouseClick;

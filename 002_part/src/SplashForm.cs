@@ -27,7 +27,7 @@ public sealed partial class SplashForm : KryptonForm
     {
         InitializeComponent();
         StartCloseSignalListener();
-        Icon = ImageResources.ma();
+        Icon = ImageResources.Main;
         LocalizedStrings.SetCulture(new CultureInfo(Mutual.MyCultureInfo()));
         // Negative counts add nothing to the total. For example, counts 2, -1, 0, 3 and -5 sum to
         // 5.
@@ -47,8 +47,8 @@ public sealed partial class SplashForm : KryptonForm
         bullet4Label.Text = LocalizedStrings.GetBullet4Text();
         actionButton.Text = LocalizedStrings.GetButtonText();
         var culture = Mutual.MyCultureInfo();
-        if (culture == StringLookup.ku(182005903) || culture == StringLookup.ku(182005894) || culture == StringLookup.ku(182006649) || culture == StringLookup.ku(182007252))
-            actionButton.StateCommon.Content.ShortText.Font = new Font(StringLookup.ku(182006640), 8F, FontStyle.Bold, GraphicsUnit.Point, 204);
+        if (culture == StringLookup.GetString(182005903) || culture == StringLookup.GetString(182005894) || culture == StringLookup.GetString(182006649) || culture == StringLookup.GetString(182007252))
+            actionButton.StateCommon.Content.ShortText.Font = new Font(StringLookup.GetString(182006640), 8F, FontStyle.Bold, GraphicsUnit.Point, 204);
         // Beyond 14 days either way no renewal is offered, and the early return keeps the generic
         // button text set above.
         if (config.WillExpireInDays < -14 || config.WillExpireInDays > 14)
@@ -115,13 +115,13 @@ public sealed partial class SplashForm : KryptonForm
         {
             // Once setup is being launched, clicks on the form no longer take the close path.
             this.MouseClick -= SplashForm_MouseClick;
-            string setupPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), string.Format(StringLookup.ku(182006625), LabelSetup.LabelNameNoSpace));
+            string setupPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), string.Format(StringLookup.GetString(182006625), LabelSetup.LabelNameNoSpace));
             // A failed launch is ignored on either path, and the finally always closes the form.
             if (labelConfig.NeedsRenewal)
             {
                 try
                 {
-                    Process.Start(setupPath, StringLookup.ku(182006615));
+                    Process.Start(setupPath, StringLookup.GetString(182006615));
                 }
                 catch (Exception)
                 {
@@ -129,7 +129,7 @@ public sealed partial class SplashForm : KryptonForm
             }
             else
             {
-                Process.Start(setupPath, StringLookup.ku(182007247));
+                Process.Start(setupPath, StringLookup.GetString(182007247));
             }
         }
         catch
@@ -200,7 +200,7 @@ public sealed partial class SplashForm : KryptonForm
     {
         // The process id suffix limits the close signal to this process. WaitOne blocks with no
         // timeout.
-        string eventName = StringLookup.ku(182002157) + Process.GetCurrentProcess().Id;
+        string eventName = StringLookup.GetString(182002157) + Process.GetCurrentProcess().Id;
         new EventWaitHandle(false, EventResetMode.ManualReset, eventName).WaitOne();
     }
 
