@@ -148,5 +148,19 @@ namespace Tests
 			Assert.Equal(before - new FileInfo(database).Length, scanner.SizeFreed.SizeInBytes);
 			Assert.True(scanner.SizeFreed.SizeInBytes > 100000);
 		}
+
+		[Fact]
+		public void DownloadFolderIsTakenFromThePreferences()
+		{
+			string downloads = Path.Combine(TestSupport.LocalAppData, "Google", "Downloads");
+			TestSupport.MakeFile(Path.Combine(Profile("Default"), "Preferences"),
+				"{\n   \"download\": {\n      \"default_directory\": \"" + downloads + "\",\n      \"prompt_for_download\": false\n   }\n}\n");
+			// Chrome itself writes Preferences on a single line.
+			TestSupport.MakeFile(Path.Combine(Profile("Profile 1"), "Preferences"), "{\"download\":{\"default_directory\":\"/elsewhere\"}}");
+
+			var scanner = new ChDownloadScanner();
+
+			Assert.Equal(new[] { downloads }, scanner.ScanPaths.Select(p => p.Path));
+		}
 	}
 }

@@ -46,5 +46,40 @@ namespace Tests
 			}
 			Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\Adobe");
 		}
+
+		// StartupTools' keys are hidden strings, named here as u.dy gives them.
+		[Fact]
+		public void StartupEntriesAreListedWhenTheDisabledKeyIsMissing()
+		{
+			Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + u.dy(1798977298), "machineApp", "a.exe");
+			Registry.SetValue(@"HKEY_CURRENT_USER\" + u.dy(1798976722), "userApp", "b.exe");
+
+			var startup = new StartupTools.WindowsStartup();
+
+			Assert.Equal(new[] { "machineApp", "userApp" }, startup.Items.Select(i => i.Program).OrderBy(p => p));
+			Registry.LocalMachine.DeleteSubKeyTree(u.dy(1798977298));
+			Registry.CurrentUser.DeleteSubKeyTree(u.dy(1798976722));
+		}
+
+		[Fact]
+		public void StartupEntryIsDeletedFromItsOwnKey()
+		{
+			Registry.LocalMachine.CreateSubKey(u.dy(1798977433)).Close();
+			Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + u.dy(1798977298), "app", "a.exe");
+			Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + u.dy(1798976722), "app", "other.exe");
+
+			new StartupTools.WindowsStartup().Items.Single(i => i.File == "a.exe").Delete();
+
+			using (RegistryKey own = Registry.LocalMachine.OpenSubKey(u.dy(1798977298)))
+			using (RegistryKey other = Registry.LocalMachine.OpenSubKey(u.dy(1798976722)))
+			{
+				Assert.Empty(own.GetValueNames());
+				Assert.Equal(new[] { "app" }, other.GetValueNames());
+			}
+			foreach (string key in new[] { u.dy(1798977433), u.dy(1798977298), u.dy(1798976722) })
+			{
+				Registry.LocalMachine.DeleteSubKeyTree(key);
+			}
+		}
 	}
 }

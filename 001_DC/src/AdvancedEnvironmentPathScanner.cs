@@ -14,8 +14,8 @@ namespace DC
 		}
 
 		/// <summary>
-		/// Lists every existing directory named in the machine-wide and per-user Path variables,
-		/// one item per directory, keeping the scope it came from.
+		/// Lists every directory named in the machine-wide and per-user Path variables that does
+		/// not exist, one item per directory, keeping the scope it came from.
 		/// </summary>
 		public override void Analyse(BackgroundWorker worker, DoWorkEventArgs ea)
 		{
@@ -29,8 +29,8 @@ namespace DC
 					// Splitting on ';' gives empty strings for doubled or trailing separators;
 					// those are ignored.
 					if (string.IsNullOrEmpty(path)) continue;
-					// Only existing directories are listed.
-					if (!Directory.Exists(path)) continue;
+					// Only directories that do not exist are listed.
+					if (Directory.Exists(path)) continue;
 					var entry = new EnvItem(path, Targets[index]);
 					this.AddItem(entry);
 					this.OnFound(this, new FoundEventArgs(entry));
@@ -39,8 +39,8 @@ namespace DC
 		}
 
 		/// <summary>
-		/// Rebuilds each scope's Path without the listed directories of that scope and writes it
-		/// back.
+		/// Rebuilds each scope's Path without the listed directories of that scope, excluded ones
+		/// kept, and writes it back.
 		/// </summary>
 		public override int DeleteTargets(int howMany, bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
 		{
@@ -61,7 +61,7 @@ namespace DC
 				{
 					// An item only removes entries of its own scope; the same directory in the
 					// other scope stays.
-					if (paths.Contains(item.Description) && item.Target == Targets[index])
+					if (!item.IsExcluded && paths.Contains(item.Description) && item.Target == Targets[index])
 					{
 						// List.Remove drops only the first match, so a directory listed twice
 						// keeps one copy.

@@ -28,7 +28,10 @@ namespace DC
 						{
 							if(line.Contains(@"""download"":"))
 							{
-								line = bookmarkFile.ReadLine().Replace(@"""default_directory"": """, "");		// trim the leading part of the string.
+								line = bookmarkFile.ReadLine();
+								// Preferences written on a single line has no next line and gives
+								// no folder.
+								if (line == null) break;
 								// Skips past the colon, the space and the opening quote, then
 								// drops two trailing characters, the closing quote and one more.
 								int remove = line.IndexOf(':') + 3;

@@ -24,8 +24,8 @@ namespace DC
 			public List<IStartupItem> Items;			
 
 			/// <summary>
-			/// Reads the disabled entries as subkeys and the enabled Run-style values. The first
-			/// key that fails to open stops loading, and only the entries read before it are kept.
+			/// Reads the disabled entries as subkeys and the enabled Run-style values. A key that is
+			/// not there is skipped.
 			/// </summary>
 			public WindowsStartup()
 			{
@@ -36,31 +36,31 @@ namespace DC
 				{
 					// import disabled Items
 					key = Registry.LocalMachine.OpenSubKey(u.dy(1798977433));
-					foreach (var subkey in key.GetSubKeyNames())
+					foreach (var subkey in key == null ? new string[0] : key.GetSubKeyNames())
 					{
 						var subkey_ = subkey;
 						Items.Add(new WindowsStartupItem(RegistryHive.LocalMachine, u.dy(1798977367) + subkey, subkey_, false));
 					}
-					key.Close();
+					if (key != null) key.Close();
 
 					key = Registry.LocalMachine.OpenSubKey(u.dy(1798977298));
-					foreach (var name in key.GetValueNames())
+					foreach (var name in key == null ? new string[0] : key.GetValueNames())
 					{
 						Items.Add(new WindowsStartupItem(RegistryHive.LocalMachine, u.dy(1798977298), name, true));
 					}
-					key.Close();
+					if (key != null) key.Close();
 
 					// import system Items
 					key = Registry.LocalMachine.OpenSubKey(u.dy(1798976722));
 
-					foreach (var name in key.GetValueNames())
+					foreach (var name in key == null ? new string[0] : key.GetValueNames())
 					{
 						Items.Add(new WindowsStartupItem(RegistryHive.LocalMachine, u.dy(1798976722), name, true));
 					}
-					key.Close();
+					if (key != null) key.Close();
 
 					key = Registry.CurrentUser.OpenSubKey(u.dy(1798976722));
-					foreach (var name in key.GetValueNames())
+					foreach (var name in key == null ? new string[0] : key.GetValueNames())
 					{
 						Items.Add(new WindowsStartupItem(RegistryHive.CurrentUser, u.dy(1798976722), name, true));
 					}
@@ -294,8 +294,8 @@ namespace DC
 			}
 
 			/// <summary>
-			/// Removes the entry from the fixed locations, not from the stored key. Errors are
-			/// logged and then swallowed.
+			/// Removes an enabled entry's value from the key it was listed under, and a disabled
+			/// entry's backup subkey. Errors are logged and then swallowed.
 			/// </summary>
 			public void Delete()
 			{
@@ -304,7 +304,7 @@ namespace DC
 					RegistryKey regKey = null;
 					if (enabled)
 					{
-						regKey = Win32.CreateRegKey(hive, u.dy(1798976722));
+						regKey = Win32.CreateRegKey(hive, key);
 						if (regKey != null)
 						{
 							regKey.DeleteValue(program);

@@ -33,7 +33,7 @@ namespace DC
 			{
 				// Any WMI failure is swallowed, so callers get an empty or partial array instead
 				// of an exception.
-				using (ManagementObjectCollection.ManagementObjectEnumerator enumerator = new ManagementClass("StdRegProv", "SystemRestore", new ObjectGetOptions()).GetInstances().GetEnumerator())
+				using (ManagementObjectCollection.ManagementObjectEnumerator enumerator = new ManagementClass("root\\default", "SystemRestore", new ObjectGetOptions()).GetInstances().GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{

@@ -149,7 +149,7 @@ namespace DC
 
 		/// <summary>
 		/// Reads the shortcut through the shell's WScript.Shell object; true when its target file
-		/// or folder exists.
+		/// or folder exists, or when it has no target path (a shortcut to a shell item).
 		/// </summary>
 		public static bool DoesShortcutTargetExist(string lnkPath)
 		{
@@ -159,7 +159,7 @@ namespace DC
 			{
 				var shortcut = (IWshRuntimeLibrary.IWshShortcut)shellType.InvokeMember("CreateShortcut", BindingFlags.InvokeMethod, null, shell, new object[] { lnkPath });
 				string target = shortcut.TargetPath;
-				return File.Exists(target) || Directory.Exists(target);
+				return string.IsNullOrEmpty(target) || File.Exists(target) || Directory.Exists(target);
 			}
 			finally
 			{
