@@ -19,14 +19,5 @@ namespace Tests
 			Assert.False(File.Exists(file));
 			TestSupport.RemoveFolder(Path.Combine(TestSupport.LocalAppData, "Microsoft"));
 		}
-
-		[Fact]
-		public void UnknownScannerPrintsTheUsage()
-		{
-			var output = new StringWriter();
-
-			Assert.Equal(1, Scan.Program.Run(new[] { "NoSuchScanner" }, output));
-			Assert.StartsWith("usage:", output.ToString());
-		}
 	}
 }

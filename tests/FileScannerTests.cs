@@ -128,10 +128,13 @@ namespace Tests
 			BackgroundWorker worker = TestSupport.Worker();
 			worker.CancelAsync();
 			var scanner = new FileScanner(folder, "*", true);
+			var uncancelled = new FileScanner(folder, "*", true);
 
 			scanner.Analyse(worker, null);
+			uncancelled.Analyse(TestSupport.Worker(), null);
 
 			Assert.Empty(scanner.Items);
+			Assert.Single(uncancelled.Items);
 		}
 
 		[Fact]

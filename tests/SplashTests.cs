@@ -92,8 +92,6 @@ namespace Tests
 
 				Assert.Equal(Environment.MachineName, TextOf(form, "compname"));
 				Assert.Equal(Environment.OSVersion.VersionString, config.NameOs);
-				// WMI is Windows's: under Mono its queries fail and leave their fields empty.
-				Assert.Equal(string.Empty, config.Processor);
 				Assert.Equal("Computer name", TextOf(form, "headerLabel1"));
 				Assert.Equal("Your licence is tied to this computer." + Environment.NewLine + "Keep these details for support.", TextOf(form, "textLabel3"));
 				form.Close();

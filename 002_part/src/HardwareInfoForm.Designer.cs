@@ -11,48 +11,401 @@ public sealed partial class HardwareInfoForm
 	{
 		components = new System.ComponentModel.Container();
 		backgroundWorker = new System.ComponentModel.BackgroundWorker();
-		logoPictureBox = new PictureBox { Name = "logoPictureBox", Location = new Point(90, 12), Size = new Size(240, 55), SizeMode = PictureBoxSizeMode.StretchImage, Image = ImageResources.ex() };
-		textLabel1 = DialogLayout.NewLabel("textLabel1", 10, 72, 400, 24, 11f, FontStyle.Bold);
-		textLabel2 = DialogLayout.NewLabel("textLabel2", 10, 98, 400, 36, 9.25f, FontStyle.Regular);
-		textLabel5 = DialogLayout.NewLabel("textLabel5", 10, 136, 400, 22, 9.25f, FontStyle.Bold);
-		tableLayout = new FixedTableLayoutPanel { Name = "tableLayout", Location = new Point(10, 160), Size = new Size(400, 260), ColumnCount = 2, RowCount = 9 };
-		pictureBox1 = DialogLayout.NewBullet("pictureBox1");
-		pictureBox2 = DialogLayout.NewBullet("pictureBox2");
-		pictureBox3 = DialogLayout.NewBullet("pictureBox3");
-		pictureBox4 = DialogLayout.NewBullet("pictureBox4");
-		pictureBox5 = DialogLayout.NewBullet("pictureBox5");
-		pictureBox6 = DialogLayout.NewBullet("pictureBox6");
-		pictureBox7 = DialogLayout.NewBullet("pictureBox7");
-		pictureBox8 = DialogLayout.NewBullet("pictureBox8");
-		pictureBox9 = DialogLayout.NewBullet("pictureBox9");
-		headerTable1 = Cell("headerTable1", headerLabel1 = Value("headerLabel1", Color.White));
-		compnameTable = Cell("compnameTable", compname = Value("compname", Color.Black));
-		headerTable2 = Cell("headerTable2", headerLabel2 = Value("headerLabel2", Color.White));
-		brandTable = Cell("brandTable", ComputerBrand = Value("ComputerBrand", Color.Black));
-		headerTable3 = Cell("headerTable3", headerLabel3 = Value("headerLabel3", Color.White));
-		systemTable = Cell("systemTable", SystemOS = Value("SystemOS", Color.Black));
-		headerTable4 = Cell("headerTable4", headerLabel4 = Value("headerLabel4", Color.White));
-		memoryTable = Cell("memoryTable", RAMDetails = Value("RAMDetails", Color.Black));
-		processorTable = Cell("processorTable", ProcessorDetails = Value("ProcessorDetails", Color.Black));
-		textLabel3 = DialogLayout.NewLabel("textLabel3", 10, 426, 400, 36, 9.25f, FontStyle.Regular);
-		textLabel4 = DialogLayout.NewLabel("textLabel4", 10, 464, 400, 22, 9.25f, FontStyle.Italic);
-		closeButton = new HoverButton { Name = "closeButton", Location = new Point(135, 494), Size = new Size(150, 35) };
+		logoPictureBox = new PictureBox();
+		textLabel1 = new KryptonWrapLabel();
+		textLabel2 = new KryptonWrapLabel();
+		textLabel5 = new KryptonWrapLabel();
+		tableLayout = new FixedTableLayoutPanel();
+		pictureBox1 = new PictureBox();
+		headerTable1 = new FixedTableLayoutPanel();
+		headerLabel1 = new KryptonWrapLabel();
+		pictureBox2 = new PictureBox();
+		compnameTable = new FixedTableLayoutPanel();
+		compname = new KryptonWrapLabel();
+		pictureBox3 = new PictureBox();
+		headerTable2 = new FixedTableLayoutPanel();
+		headerLabel2 = new KryptonWrapLabel();
+		pictureBox4 = new PictureBox();
+		brandTable = new FixedTableLayoutPanel();
+		ComputerBrand = new KryptonWrapLabel();
+		pictureBox5 = new PictureBox();
+		headerTable3 = new FixedTableLayoutPanel();
+		headerLabel3 = new KryptonWrapLabel();
+		pictureBox6 = new PictureBox();
+		systemTable = new FixedTableLayoutPanel();
+		SystemOS = new KryptonWrapLabel();
+		pictureBox7 = new PictureBox();
+		headerTable4 = new FixedTableLayoutPanel();
+		headerLabel4 = new KryptonWrapLabel();
+		pictureBox8 = new PictureBox();
+		memoryTable = new FixedTableLayoutPanel();
+		RAMDetails = new KryptonWrapLabel();
+		pictureBox9 = new PictureBox();
+		processorTable = new FixedTableLayoutPanel();
+		ProcessorDetails = new KryptonWrapLabel();
+		textLabel3 = new KryptonWrapLabel();
+		textLabel4 = new KryptonWrapLabel();
+		closeButton = new HoverButton();
+		((System.ComponentModel.ISupportInitialize)logoPictureBox).BeginInit();
 		tableLayout.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)pictureBox1).BeginInit();
+		headerTable1.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)pictureBox2).BeginInit();
+		compnameTable.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)pictureBox3).BeginInit();
+		headerTable2.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)pictureBox4).BeginInit();
+		brandTable.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)pictureBox5).BeginInit();
+		headerTable3.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)pictureBox6).BeginInit();
+		systemTable.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)pictureBox7).BeginInit();
+		headerTable4.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)pictureBox8).BeginInit();
+		memoryTable.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)pictureBox9).BeginInit();
+		processorTable.SuspendLayout();
 		SuspendLayout();
 		// 
-		// tableLayout: a bullet and a header or a value on each row
+		// logoPictureBox
 		// 
+		logoPictureBox.Image = ImageResources.ex();
+		logoPictureBox.Location = new Point(90, 12);
+		logoPictureBox.Name = "logoPictureBox";
+		logoPictureBox.Size = new Size(240, 55);
+		logoPictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
+		// 
+		// textLabel1
+		// 
+		textLabel1.AutoSize = false;
+		textLabel1.Location = new Point(10, 72);
+		textLabel1.Name = "textLabel1";
+		textLabel1.Size = new Size(400, 24);
+		textLabel1.StateCommon.Font = new Font("Microsoft Sans Serif", 11f, FontStyle.Bold);
+		textLabel1.StateCommon.TextColor = Color.Black;
+		// 
+		// textLabel2
+		// 
+		textLabel2.AutoSize = false;
+		textLabel2.Location = new Point(10, 98);
+		textLabel2.Name = "textLabel2";
+		textLabel2.Size = new Size(400, 36);
+		textLabel2.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Regular);
+		textLabel2.StateCommon.TextColor = Color.Black;
+		// 
+		// textLabel5
+		// 
+		textLabel5.AutoSize = false;
+		textLabel5.Location = new Point(10, 136);
+		textLabel5.Name = "textLabel5";
+		textLabel5.Size = new Size(400, 22);
+		textLabel5.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Bold);
+		textLabel5.StateCommon.TextColor = Color.Black;
+		// 
+		// tableLayout
+		// 
+		tableLayout.ColumnCount = 2;
 		tableLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 24f));
 		tableLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
-		PictureBox[] bullets = { pictureBox1, pictureBox2, pictureBox3, pictureBox4, pictureBox5, pictureBox6, pictureBox7, pictureBox8, pictureBox9 };
-		FixedTableLayoutPanel[] cells = { headerTable1, compnameTable, headerTable2, brandTable, headerTable3, systemTable, headerTable4, memoryTable, processorTable };
-		for (int row = 0; row < cells.Length; row++)
-		{
-			// Manufacturer and model, and bits and processor, take two lines.
-			tableLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, cells[row] == brandTable || cells[row] == processorTable ? 36f : 24f));
-			tableLayout.Controls.Add(bullets[row], 0, row);
-			tableLayout.Controls.Add(cells[row], 1, row);
-		}
+		tableLayout.Controls.Add(pictureBox1, 0, 0);
+		tableLayout.Controls.Add(headerTable1, 1, 0);
+		tableLayout.Controls.Add(pictureBox2, 0, 1);
+		tableLayout.Controls.Add(compnameTable, 1, 1);
+		tableLayout.Controls.Add(pictureBox3, 0, 2);
+		tableLayout.Controls.Add(headerTable2, 1, 2);
+		tableLayout.Controls.Add(pictureBox4, 0, 3);
+		tableLayout.Controls.Add(brandTable, 1, 3);
+		tableLayout.Controls.Add(pictureBox5, 0, 4);
+		tableLayout.Controls.Add(headerTable3, 1, 4);
+		tableLayout.Controls.Add(pictureBox6, 0, 5);
+		tableLayout.Controls.Add(systemTable, 1, 5);
+		tableLayout.Controls.Add(pictureBox7, 0, 6);
+		tableLayout.Controls.Add(headerTable4, 1, 6);
+		tableLayout.Controls.Add(pictureBox8, 0, 7);
+		tableLayout.Controls.Add(memoryTable, 1, 7);
+		tableLayout.Controls.Add(pictureBox9, 0, 8);
+		tableLayout.Controls.Add(processorTable, 1, 8);
+		tableLayout.Location = new Point(10, 160);
+		tableLayout.Name = "tableLayout";
+		tableLayout.RowCount = 9;
+		tableLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 24f));
+		tableLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 24f));
+		tableLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 24f));
+		tableLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 36f));
+		tableLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 24f));
+		tableLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 24f));
+		tableLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 24f));
+		tableLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 24f));
+		tableLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 36f));
+		tableLayout.Size = new Size(400, 260);
+		// 
+		// pictureBox1
+		// 
+		pictureBox1.Image = ImageResources.ef();
+		pictureBox1.Margin = new Padding(4, 6, 0, 0);
+		pictureBox1.Name = "pictureBox1";
+		pictureBox1.Size = new Size(15, 15);
+		pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
+		// 
+		// headerTable1
+		// 
+		headerTable1.ColumnCount = 1;
+		headerTable1.Controls.Add(headerLabel1, 0, 0);
+		headerTable1.Dock = DockStyle.Fill;
+		headerTable1.Name = "headerTable1";
+		headerTable1.RowCount = 1;
+		// 
+		// headerLabel1
+		// 
+		headerLabel1.AutoSize = false;
+		headerLabel1.BackColor = Color.Transparent;
+		headerLabel1.Dock = DockStyle.Fill;
+		headerLabel1.Location = new Point(0, 0);
+		headerLabel1.Name = "headerLabel1";
+		headerLabel1.Size = new Size(0, 0);
+		headerLabel1.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Bold);
+		headerLabel1.StateCommon.TextColor = Color.White;
+		// 
+		// pictureBox2
+		// 
+		pictureBox2.Image = ImageResources.ef();
+		pictureBox2.Margin = new Padding(4, 6, 0, 0);
+		pictureBox2.Name = "pictureBox2";
+		pictureBox2.Size = new Size(15, 15);
+		pictureBox2.SizeMode = PictureBoxSizeMode.StretchImage;
+		// 
+		// compnameTable
+		// 
+		compnameTable.ColumnCount = 1;
+		compnameTable.Controls.Add(compname, 0, 0);
+		compnameTable.Dock = DockStyle.Fill;
+		compnameTable.Name = "compnameTable";
+		compnameTable.RowCount = 1;
+		// 
+		// compname
+		// 
+		compname.AutoSize = false;
+		compname.BackColor = Color.Transparent;
+		compname.Dock = DockStyle.Fill;
+		compname.Location = new Point(0, 0);
+		compname.Name = "compname";
+		compname.Size = new Size(0, 0);
+		compname.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Regular);
+		compname.StateCommon.TextColor = Color.Black;
+		// 
+		// pictureBox3
+		// 
+		pictureBox3.Image = ImageResources.ef();
+		pictureBox3.Margin = new Padding(4, 6, 0, 0);
+		pictureBox3.Name = "pictureBox3";
+		pictureBox3.Size = new Size(15, 15);
+		pictureBox3.SizeMode = PictureBoxSizeMode.StretchImage;
+		// 
+		// headerTable2
+		// 
+		headerTable2.ColumnCount = 1;
+		headerTable2.Controls.Add(headerLabel2, 0, 0);
+		headerTable2.Dock = DockStyle.Fill;
+		headerTable2.Name = "headerTable2";
+		headerTable2.RowCount = 1;
+		// 
+		// headerLabel2
+		// 
+		headerLabel2.AutoSize = false;
+		headerLabel2.BackColor = Color.Transparent;
+		headerLabel2.Dock = DockStyle.Fill;
+		headerLabel2.Location = new Point(0, 0);
+		headerLabel2.Name = "headerLabel2";
+		headerLabel2.Size = new Size(0, 0);
+		headerLabel2.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Bold);
+		headerLabel2.StateCommon.TextColor = Color.White;
+		// 
+		// pictureBox4
+		// 
+		pictureBox4.Image = ImageResources.ef();
+		pictureBox4.Margin = new Padding(4, 6, 0, 0);
+		pictureBox4.Name = "pictureBox4";
+		pictureBox4.Size = new Size(15, 15);
+		pictureBox4.SizeMode = PictureBoxSizeMode.StretchImage;
+		// 
+		// brandTable
+		// 
+		brandTable.ColumnCount = 1;
+		brandTable.Controls.Add(ComputerBrand, 0, 0);
+		brandTable.Dock = DockStyle.Fill;
+		brandTable.Name = "brandTable";
+		brandTable.RowCount = 1;
+		// 
+		// ComputerBrand
+		// 
+		ComputerBrand.AutoSize = false;
+		ComputerBrand.BackColor = Color.Transparent;
+		ComputerBrand.Dock = DockStyle.Fill;
+		ComputerBrand.Location = new Point(0, 0);
+		ComputerBrand.Name = "ComputerBrand";
+		ComputerBrand.Size = new Size(0, 0);
+		ComputerBrand.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Regular);
+		ComputerBrand.StateCommon.TextColor = Color.Black;
+		// 
+		// pictureBox5
+		// 
+		pictureBox5.Image = ImageResources.ef();
+		pictureBox5.Margin = new Padding(4, 6, 0, 0);
+		pictureBox5.Name = "pictureBox5";
+		pictureBox5.Size = new Size(15, 15);
+		pictureBox5.SizeMode = PictureBoxSizeMode.StretchImage;
+		// 
+		// headerTable3
+		// 
+		headerTable3.ColumnCount = 1;
+		headerTable3.Controls.Add(headerLabel3, 0, 0);
+		headerTable3.Dock = DockStyle.Fill;
+		headerTable3.Name = "headerTable3";
+		headerTable3.RowCount = 1;
+		// 
+		// headerLabel3
+		// 
+		headerLabel3.AutoSize = false;
+		headerLabel3.BackColor = Color.Transparent;
+		headerLabel3.Dock = DockStyle.Fill;
+		headerLabel3.Location = new Point(0, 0);
+		headerLabel3.Name = "headerLabel3";
+		headerLabel3.Size = new Size(0, 0);
+		headerLabel3.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Bold);
+		headerLabel3.StateCommon.TextColor = Color.White;
+		// 
+		// pictureBox6
+		// 
+		pictureBox6.Image = ImageResources.ef();
+		pictureBox6.Margin = new Padding(4, 6, 0, 0);
+		pictureBox6.Name = "pictureBox6";
+		pictureBox6.Size = new Size(15, 15);
+		pictureBox6.SizeMode = PictureBoxSizeMode.StretchImage;
+		// 
+		// systemTable
+		// 
+		systemTable.ColumnCount = 1;
+		systemTable.Controls.Add(SystemOS, 0, 0);
+		systemTable.Dock = DockStyle.Fill;
+		systemTable.Name = "systemTable";
+		systemTable.RowCount = 1;
+		// 
+		// SystemOS
+		// 
+		SystemOS.AutoSize = false;
+		SystemOS.BackColor = Color.Transparent;
+		SystemOS.Dock = DockStyle.Fill;
+		SystemOS.Location = new Point(0, 0);
+		SystemOS.Name = "SystemOS";
+		SystemOS.Size = new Size(0, 0);
+		SystemOS.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Regular);
+		SystemOS.StateCommon.TextColor = Color.Black;
+		// 
+		// pictureBox7
+		// 
+		pictureBox7.Image = ImageResources.ef();
+		pictureBox7.Margin = new Padding(4, 6, 0, 0);
+		pictureBox7.Name = "pictureBox7";
+		pictureBox7.Size = new Size(15, 15);
+		pictureBox7.SizeMode = PictureBoxSizeMode.StretchImage;
+		// 
+		// headerTable4
+		// 
+		headerTable4.ColumnCount = 1;
+		headerTable4.Controls.Add(headerLabel4, 0, 0);
+		headerTable4.Dock = DockStyle.Fill;
+		headerTable4.Name = "headerTable4";
+		headerTable4.RowCount = 1;
+		// 
+		// headerLabel4
+		// 
+		headerLabel4.AutoSize = false;
+		headerLabel4.BackColor = Color.Transparent;
+		headerLabel4.Dock = DockStyle.Fill;
+		headerLabel4.Location = new Point(0, 0);
+		headerLabel4.Name = "headerLabel4";
+		headerLabel4.Size = new Size(0, 0);
+		headerLabel4.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Bold);
+		headerLabel4.StateCommon.TextColor = Color.White;
+		// 
+		// pictureBox8
+		// 
+		pictureBox8.Image = ImageResources.ef();
+		pictureBox8.Margin = new Padding(4, 6, 0, 0);
+		pictureBox8.Name = "pictureBox8";
+		pictureBox8.Size = new Size(15, 15);
+		pictureBox8.SizeMode = PictureBoxSizeMode.StretchImage;
+		// 
+		// memoryTable
+		// 
+		memoryTable.ColumnCount = 1;
+		memoryTable.Controls.Add(RAMDetails, 0, 0);
+		memoryTable.Dock = DockStyle.Fill;
+		memoryTable.Name = "memoryTable";
+		memoryTable.RowCount = 1;
+		// 
+		// RAMDetails
+		// 
+		RAMDetails.AutoSize = false;
+		RAMDetails.BackColor = Color.Transparent;
+		RAMDetails.Dock = DockStyle.Fill;
+		RAMDetails.Location = new Point(0, 0);
+		RAMDetails.Name = "RAMDetails";
+		RAMDetails.Size = new Size(0, 0);
+		RAMDetails.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Regular);
+		RAMDetails.StateCommon.TextColor = Color.Black;
+		// 
+		// pictureBox9
+		// 
+		pictureBox9.Image = ImageResources.ef();
+		pictureBox9.Margin = new Padding(4, 6, 0, 0);
+		pictureBox9.Name = "pictureBox9";
+		pictureBox9.Size = new Size(15, 15);
+		pictureBox9.SizeMode = PictureBoxSizeMode.StretchImage;
+		// 
+		// processorTable
+		// 
+		processorTable.ColumnCount = 1;
+		processorTable.Controls.Add(ProcessorDetails, 0, 0);
+		processorTable.Dock = DockStyle.Fill;
+		processorTable.Name = "processorTable";
+		processorTable.RowCount = 1;
+		// 
+		// ProcessorDetails
+		// 
+		ProcessorDetails.AutoSize = false;
+		ProcessorDetails.BackColor = Color.Transparent;
+		ProcessorDetails.Dock = DockStyle.Fill;
+		ProcessorDetails.Location = new Point(0, 0);
+		ProcessorDetails.Name = "ProcessorDetails";
+		ProcessorDetails.Size = new Size(0, 0);
+		ProcessorDetails.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Regular);
+		ProcessorDetails.StateCommon.TextColor = Color.Black;
+		// 
+		// textLabel3
+		// 
+		textLabel3.AutoSize = false;
+		textLabel3.Location = new Point(10, 426);
+		textLabel3.Name = "textLabel3";
+		textLabel3.Size = new Size(400, 36);
+		textLabel3.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Regular);
+		textLabel3.StateCommon.TextColor = Color.Black;
+		// 
+		// textLabel4
+		// 
+		textLabel4.AutoSize = false;
+		textLabel4.Location = new Point(10, 464);
+		textLabel4.Name = "textLabel4";
+		textLabel4.Size = new Size(400, 22);
+		textLabel4.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Italic);
+		textLabel4.StateCommon.TextColor = Color.Black;
+		// 
+		// closeButton
+		// 
+		closeButton.Location = new Point(135, 494);
+		closeButton.Name = "closeButton";
+		closeButton.Size = new Size(150, 35);
 		// 
 		// HardwareInfoForm
 		// 
@@ -60,30 +413,41 @@ public sealed partial class HardwareInfoForm
 		AutoScaleMode = AutoScaleMode.Font;
 		BackColor = Color.White;
 		ClientSize = new Size(420, 540);
-		Controls.AddRange(new Control[] { logoPictureBox, textLabel1, textLabel2, textLabel5, tableLayout, textLabel3, textLabel4, closeButton });
+		Controls.Add(logoPictureBox);
+		Controls.Add(textLabel1);
+		Controls.Add(textLabel2);
+		Controls.Add(textLabel5);
+		Controls.Add(tableLayout);
+		Controls.Add(textLabel3);
+		Controls.Add(textLabel4);
+		Controls.Add(closeButton);
 		DoubleBuffered = true;
 		FormBorderStyle = FormBorderStyle.None;
 		Name = "HardwareInfoForm";
 		StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
 		StateCommon.Border.Rounding = 10;
+		((System.ComponentModel.ISupportInitialize)logoPictureBox).EndInit();
 		tableLayout.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();
+		headerTable1.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)pictureBox2).EndInit();
+		compnameTable.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)pictureBox3).EndInit();
+		headerTable2.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)pictureBox4).EndInit();
+		brandTable.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)pictureBox5).EndInit();
+		headerTable3.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)pictureBox6).EndInit();
+		systemTable.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)pictureBox7).EndInit();
+		headerTable4.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)pictureBox8).EndInit();
+		memoryTable.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)pictureBox9).EndInit();
+		processorTable.ResumeLayout(false);
 		ResumeLayout(false);
-	}
 
-	private static KryptonWrapLabel Value(string name, Color textColor)
-	{
-		KryptonWrapLabel label = DialogLayout.NewLabel(name, 0, 0, 0, 0, 9.25f, textColor == Color.White ? FontStyle.Bold : FontStyle.Regular);
-		label.BackColor = Color.Transparent;
-		label.Dock = DockStyle.Fill;
-		label.StateCommon.TextColor = textColor;
-		return label;
-	}
-
-	private static FixedTableLayoutPanel Cell(string name, KryptonWrapLabel label)
-	{
-		var cell = new FixedTableLayoutPanel { Name = name, Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 1 };
-		cell.Controls.Add(label, 0, 0);
-		return cell;
 	}
 
 	/// <summary>
@@ -91,7 +455,12 @@ public sealed partial class HardwareInfoForm
 	/// </summary>
 	private void SetupComponents()
 	{
-		closeButton.MouseClick += (sender, e) => Close();
+		closeButton.MouseClick += closeButton_MouseClick;
+	}
+
+	private void closeButton_MouseClick(object sender, MouseEventArgs e)
+	{
+		Close();
 	}
 
 	/// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
@@ -8,12 +9,57 @@ public sealed partial class MessageForm
 	{
 		components = new System.ComponentModel.Container();
 		backgroundWorker = new System.ComponentModel.BackgroundWorker();
-		titleLabel = new Label { Name = "titleLabel", Location = new Point(10, 10), Size = new Size(340, 26), Font = new Font("Microsoft Sans Serif", 11f, FontStyle.Bold) };
-		messageLabel = DialogLayout.NewLabel("messageLabel", 10, 40, 340, 50, 9.25f, FontStyle.Regular);
-		detailLabel = DialogLayout.NewLabel("detailLabel", 10, 94, 340, 50, 9.25f, FontStyle.Regular);
-		optionCheckBox = new KryptonCheckBox { Name = "optionCheckBox", Location = new Point(10, 148), Size = new Size(340, 22), TabIndex = 1 };
-		okButton = DialogLayout.NewButton("okButton", 105, 176);
+		titleLabel = new Label();
+		messageLabel = new KryptonWrapLabel();
+		detailLabel = new KryptonWrapLabel();
+		optionCheckBox = new KryptonCheckBox();
+		okButton = new KryptonButton();
 		SuspendLayout();
+		// 
+		// titleLabel
+		// 
+		titleLabel.Font = new Font("Microsoft Sans Serif", 11f, FontStyle.Bold);
+		titleLabel.Location = new Point(10, 10);
+		titleLabel.Name = "titleLabel";
+		titleLabel.Size = new Size(340, 26);
+		// 
+		// messageLabel
+		// 
+		messageLabel.AutoSize = false;
+		messageLabel.Location = new Point(10, 40);
+		messageLabel.Name = "messageLabel";
+		messageLabel.Size = new Size(340, 50);
+		messageLabel.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Regular);
+		messageLabel.StateCommon.TextColor = Color.Black;
+		// 
+		// detailLabel
+		// 
+		detailLabel.AutoSize = false;
+		detailLabel.Location = new Point(10, 94);
+		detailLabel.Name = "detailLabel";
+		detailLabel.Size = new Size(340, 50);
+		detailLabel.StateCommon.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Regular);
+		detailLabel.StateCommon.TextColor = Color.Black;
+		// 
+		// optionCheckBox
+		// 
+		optionCheckBox.Location = new Point(10, 148);
+		optionCheckBox.Name = "optionCheckBox";
+		optionCheckBox.Size = new Size(340, 22);
+		optionCheckBox.TabIndex = 1;
+		// 
+		// okButton
+		// 
+		okButton.Location = new Point(105, 176);
+		okButton.Name = "okButton";
+		okButton.Size = new Size(150, 35);
+		okButton.StateCommon.Border.Width = 0;
+		okButton.StateCommon.Content.ShortText.Color1 = Color.White;
+		okButton.StateCommon.Content.ShortText.Font = new Font("Microsoft Sans Serif", 11f, FontStyle.Bold);
+		okButton.StateNormal.Back.Image = ImageResources.ei();
+		okButton.StatePressed.Back.Image = ImageResources.ej();
+		okButton.StateTracking.Back.Image = ImageResources.eh();
+		okButton.TabIndex = 0;
 		// 
 		// MessageForm
 		// 
@@ -21,13 +67,18 @@ public sealed partial class MessageForm
 		AutoScaleMode = AutoScaleMode.Font;
 		BackColor = Color.White;
 		ClientSize = new Size(360, 220);
-		Controls.AddRange(new Control[] { titleLabel, messageLabel, detailLabel, optionCheckBox, okButton });
+		Controls.Add(titleLabel);
+		Controls.Add(messageLabel);
+		Controls.Add(detailLabel);
+		Controls.Add(optionCheckBox);
+		Controls.Add(okButton);
 		FormBorderStyle = FormBorderStyle.FixedDialog;
 		MaximizeBox = false;
 		MinimizeBox = false;
 		Name = "MessageForm";
 		StartPosition = FormStartPosition.CenterScreen;
 		ResumeLayout(false);
+
 	}
 
 	/// <summary>
@@ -35,7 +86,11 @@ public sealed partial class MessageForm
 	/// </summary>
 	private void SetupComponents()
 	{
-		AcceptButton = okButton;
-		okButton.Click += (sender, e) => Close();
+		okButton.Click += okButton_Click;
+	}
+
+	private void okButton_Click(object sender, EventArgs e)
+	{
+		Close();
 	}
 }
