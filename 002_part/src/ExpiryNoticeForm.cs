@@ -146,14 +146,14 @@ public sealed class ExpiryNoticeForm : KryptonForm {
 		Point final = (Point)e.Argument;
 		// The slide starts at the taskbar top and rises 10 px every 40 ms. The loop posts one step
 		// past final. With a 1080 screen, 40 taskbar and 450 form, it goes 1030, 1020 … 580 and
-		// ends at 570.
+		// ends at 570. A cancel from DismissNotice ends it early.
 		int move = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - GetTaskbarHeight();
 		do {
 			move = move - 10;
 			// DoWork runs on a pool thread, so the position change is posted to the UI thread.
 			this.BeginInvoke(new PositionUpdateDelegate(UpdatePosition), new object[] { move });
 			System.Threading.Thread.Sleep(40);
-		} while (move >= final.Y);
+		} while (move >= final.Y && !slideWorker.CancellationPending);
 	}
 
 	void UpdatePosition(int move) {
@@ -258,6 +258,7 @@ public sealed class ExpiryNoticeForm : KryptonForm {
 		// 
 		// slideWorker
 		// 
+		this.slideWorker.WorkerSupportsCancellation = true;
 		this.slideWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.OnClickedMoveUp);
 		// 
 		// lblSplashFoot

@@ -64,6 +64,7 @@ public sealed partial class SplashForm
         // 
         // slideWorker
         // 
+        slideWorker.WorkerSupportsCancellation = true;
         slideWorker.DoWork += SlideWorker_DoWork;
         // 
         // titleLabel

@@ -158,7 +158,8 @@ public sealed partial class SplashForm : KryptonForm
     {
         Point target = (Point)e.Argument;
         // The slide starts at the top of the taskbar and moves 10 px every 40 ms. With start 1040
-        // and target 580, the last top posted is 570, because the check runs after the step.
+        // and target 580, the last top posted is 570, because the check runs after the step. A
+        // cancel from the close path ends it early.
         int top = Screen.PrimaryScreen.Bounds.Height - GetTaskbarHeight();
         do
         {
@@ -167,7 +168,7 @@ public sealed partial class SplashForm : KryptonForm
             this.BeginInvoke(new SetFormTopCallback(SetFormTop), top);
             Thread.Sleep(40);
         }
-        while (top >= target.Y);
+        while (top >= target.Y && !slideWorker.CancellationPending);
     }
 
     private void SetFormTop(int top)
