@@ -49,6 +49,14 @@ namespace Tests
 			}
 		}
 
+		/// <summary>
+		/// The scanners' temporary copies in the temp folder, named after the scanner.
+		/// </summary>
+		private static int TemporaryCopies(string scanner)
+		{
+			return Directory.GetFiles(Path.GetTempPath(), scanner + ".*.tmp").Length;
+		}
+
 		public void Dispose()
 		{
 			SQLiteConnection.ClearAllPools();
@@ -82,6 +90,7 @@ namespace Tests
 				"create table downloads (id integer primary key, current_path text, target_path text)",
 				"insert into downloads values (4, '/home/user/a.zip', '/home/user/a.zip')");
 			var scanner = new ChDownloadHistoryScanner();
+			int copies = TemporaryCopies("ChDownloadHistoryScanner");
 
 			scanner.Analyse(TestSupport.Worker(), null);
 			int deleted = scanner.DeleteTargets(-1, false, TestSupport.Worker(), null, false);
@@ -89,6 +98,32 @@ namespace Tests
 			Assert.Equal(new[] { "/home/user/a.zip" }, scanner.Items.Select(i => i.Description));
 			Assert.Equal(1, deleted);
 			Assert.Equal(0, Scalar(history, "select count(*) from downloads"));
+			Assert.Equal(copies, TemporaryCopies("ChDownloadHistoryScanner"));
+		}
+
+		[Fact]
+		public void HistoryThatCannotBeCopiedOrReadIsSkippedAndItsCopyRemoved()
+		{
+			const string table = "create table urls (id integer primary key, url text, title text, visit_count integer, last_visit_time integer)";
+			MakeDatabase(Path.Combine(Profile("Default"), "History"), table,
+				"insert into urls values (1, 'https://a.example/', 'a', 3, 13350000000000000)");
+			string locked = MakeDatabase(Path.Combine(Profile("Profile 1"), "History"), table,
+				"insert into urls values (7, 'https://b.example/', 'b', 1, 13350000000000000)");
+			var scanner = new ChInternetHistoryScanner();
+
+			// Held open with no sharing, as the browser holds it, so every copy attempt fails.
+			using (new FileStream(locked, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+			{
+				scanner.Analyse(TestSupport.Worker(), null);
+			}
+
+			Assert.Equal(new[] { "https://a.example/" }, scanner.Items.Select(i => i.Description));
+
+			// A copy with no urls table throws while it is read; the copy is removed all the same.
+			MakeDatabase(locked, "drop table urls");
+			int copies = TemporaryCopies("ChInternetHistoryScanner");
+			Assert.ThrowsAny<Exception>(() => new ChInternetHistoryScanner().Analyse(TestSupport.Worker(), null));
+			Assert.Equal(copies, TemporaryCopies("ChInternetHistoryScanner"));
 		}
 
 		[Fact]
@@ -101,9 +136,17 @@ namespace Tests
 			string cache = Path.Combine(Profile("Default"), "Cache", "Cache_Data");
 			TestSupport.MakeFile(Path.Combine(cache, "data_0"));
 			TestSupport.MakeFile(Path.Combine(Profile("Default"), "Cache", "index"));
+			// Another profile's Cookies held open with no sharing, so it cannot be copied and is
+			// skipped.
+			string locked = MakeDatabase(Path.Combine(Profile("Profile 1"), "Cookies"),
+				"create table cookies (creation_utc integer, host_key text, name text)",
+				"insert into cookies values (13350000000000003, '.c.example', 'x')");
 			var scanner = new ChCookieScanner();
 
-			scanner.Analyse(TestSupport.Worker(), null);
+			using (new FileStream(locked, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+			{
+				scanner.Analyse(TestSupport.Worker(), null);
+			}
 			int deleted = scanner.DeleteTargets(-1, false, TestSupport.Worker(), null, false);
 
 			Assert.Equal(new[] { ".a.example", ".b.example" }, scanner.Items.Select(i => i.CookieHost).OrderBy(h => h));
@@ -111,6 +154,19 @@ namespace Tests
 			Assert.Equal(3, deleted);
 			Assert.False(Directory.Exists(cache));
 			Assert.Equal(0, Scalar(cookies, "select count(*) from cookies"));
+		}
+
+		[Fact]
+		public void CacheScanStaysInChromesCacheFolders()
+		{
+			string cached = TestSupport.MakeFile(Path.Combine(Profile("Default"), "Cache", "Cache_Data", "file"));
+			string other = TestSupport.MakeFile(Path.Combine(TestSupport.LocalAppData, "Google", "Other", "file"));
+			var scanner = new ChInternetCacheScanner();
+
+			scanner.Analyse(TestSupport.Worker(), null);
+
+			Assert.Contains(cached, scanner.Items.Select(i => i.FullName));
+			Assert.DoesNotContain(other, scanner.Items.Select(i => i.FullName));
 		}
 
 		[Fact]

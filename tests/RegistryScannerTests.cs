@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using DC;
 using Microsoft.Win32;
@@ -80,6 +81,61 @@ namespace Tests
 			{
 				Registry.LocalMachine.DeleteSubKeyTree(key);
 			}
+		}
+
+		[Fact]
+		public void DisabledUserStartupEntryIsDeletedFromTheMachineBackup()
+		{
+			Registry.SetValue(@"HKEY_CURRENT_USER\" + u.dy(1798976722), "userApp", "b.exe");
+			StartupTools.IStartupItem item = new StartupTools.WindowsStartup().Items.Single();
+
+			item.Enabled = false;
+			item.Delete();
+
+			using (RegistryKey run = Registry.CurrentUser.OpenSubKey(u.dy(1798976722)))
+			using (RegistryKey backup = Registry.LocalMachine.OpenSubKey(u.dy(1798977433)))
+			{
+				Assert.Empty(run.GetValueNames());
+				Assert.Empty(backup.GetSubKeyNames());
+			}
+			Registry.LocalMachine.DeleteSubKeyTree(u.dy(1798977433));
+			Registry.CurrentUser.DeleteSubKeyTree(u.dy(1798976722));
+		}
+
+		[Fact]
+		public void StartupEntryStaysWhenItsBackupCannotBeWritten()
+		{
+			// The backup records the hive as HKLM or HKCU, so writing it fails for an entry under
+			// HKEY_USERS.
+			Registry.SetValue(@"HKEY_USERS\" + u.dy(1798976722), "app", "a.exe");
+			var item = new StartupTools.WindowsStartupItem(RegistryHive.Users, u.dy(1798976722), "app", true);
+
+			Assert.ThrowsAny<Exception>(() => item.Enabled = false);
+
+			Assert.True(item.Enabled);
+			Assert.Equal("a.exe", Registry.GetValue(@"HKEY_USERS\" + u.dy(1798976722), "app", null));
+			Registry.LocalMachine.DeleteSubKeyTree(u.dy(1798977433));
+			Registry.Users.DeleteSubKeyTree(u.dy(1798976722));
+		}
+
+		[Fact]
+		public void PathEntriesAreRemovedWithTheOthersKeptAsStored()
+		{
+			// Mono has no user scope for Environment's variables, so the item the scan lists for a
+			// missing folder is made here.
+			Registry.CurrentUser.CreateSubKey("Environment").SetValue("Path", "%HOME%/bin;%HOME%/gone", RegistryValueKind.ExpandString);
+			var scanner = new AdvancedEnvironmentPathScanner();
+			scanner.AddItem(new EnvItem(Environment.ExpandEnvironmentVariables("%HOME%/gone"), EnvironmentVariableTarget.User));
+
+			int deleted = scanner.DeleteTargets(-1, false, TestSupport.Worker(), null, false);
+
+			Assert.Equal(1, deleted);
+			using (RegistryKey environment = Registry.CurrentUser.OpenSubKey("Environment"))
+			{
+				Assert.Equal("%HOME%/bin", environment.GetValue("Path", null, RegistryValueOptions.DoNotExpandEnvironmentNames));
+				Assert.Equal(RegistryValueKind.ExpandString, environment.GetValueKind("Path"));
+			}
+			Registry.CurrentUser.DeleteSubKeyTree("Environment");
 		}
 	}
 }

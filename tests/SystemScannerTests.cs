@@ -56,6 +56,17 @@ namespace Tests
 		}
 
 		[Fact]
+		public void DnsCommandThatDoesNotStartGivesNothing()
+		{
+			var scanner = new SysDNSScanner();
+
+			scanner.Analyse(TestSupport.Worker(), null);
+
+			Assert.Empty(scanner.Items);
+			Assert.Null(scanner.RunCmdExeAnalyse("no-such-command"));
+		}
+
+		[Fact]
 		public void DnsLinesWithoutAnAddressAreSkipped()
 		{
 			// The scanner runs the command its hidden string names, which u.dy gives as the id's

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using Microsoft.Win32;
 
 namespace DC
 {
@@ -40,7 +41,7 @@ namespace DC
 
 		/// <summary>
 		/// Rebuilds each scope's Path without the listed directories of that scope, excluded ones
-		/// kept, and writes it back.
+		/// kept, and writes it back to the registry when it changed.
 		/// </summary>
 		public override int DeleteTargets(int howMany, bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
 		{
@@ -53,25 +54,38 @@ namespace DC
 
 			for (int index = 0; index < Targets.Length; ++index)
 			{
-				var currentPath = Environment.GetEnvironmentVariable("Path", Targets[index]);
-				if (string.IsNullOrEmpty(currentPath)) continue;
-				// The value is read again here, so entries added since the scan are kept.
-				var paths = new List<string>(currentPath.Split(';'));
-				foreach (EnvItem item in this.Items)
+				using (RegistryKey key = Targets[index] == EnvironmentVariableTarget.Machine
+					? Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\Session Manager\Environment", true)
+					: Registry.CurrentUser.OpenSubKey("Environment", true))
 				{
-					// An item only removes entries of its own scope; the same directory in the
-					// other scope stays.
-					if (!item.IsExcluded && paths.Contains(item.Description) && item.Target == Targets[index])
+					// The value is read as stored, with references such as %SystemRoot% unexpanded.
+					var currentPath = key == null ? null : key.GetValue("Path", null, RegistryValueOptions.DoNotExpandEnvironmentNames) as string;
+					if (string.IsNullOrEmpty(currentPath)) continue;
+					// The value is read again here, so entries added since the scan are kept.
+					var paths = new List<string>(currentPath.Split(';'));
+					bool removed = false;
+					foreach (EnvItem item in this.Items)
 					{
-						// List.Remove drops only the first match, so a directory listed twice
-						// keeps one copy.
-						paths.Remove(item.Description);
-						++this.DeletedCount;
+						// The scan listed expanded directories, so each entry is compared expanded.
+						int at = paths.FindIndex(p => Environment.ExpandEnvironmentVariables(p) == item.Description);
+						// An item only removes entries of its own scope; the same directory in the
+						// other scope stays.
+						if (!item.IsExcluded && at >= 0 && item.Target == Targets[index])
+						{
+							// Only the first match is dropped, so a directory listed twice keeps one
+							// copy.
+							paths.RemoveAt(at);
+							++this.DeletedCount;
+							removed = true;
+						}
+					}
+
+					// Written back only when something was removed, in the kind it was stored in.
+					if (removed)
+					{
+						key.SetValue("Path", string.Join(";", paths.ToArray()), key.GetValueKind("Path"));
 					}
 				}
-
-				// The value is written back even when nothing was removed.
-				Environment.SetEnvironmentVariable("Path", string.Join(";", paths.ToArray()), Targets[index]);
 			}
 
 			return this.DeletedCount;

@@ -68,14 +68,16 @@ namespace DC
 
 			this.DeletedCount = 0;
 
-			// _stepCount is never reset, so a second run adds to it and reports less than full
-			// progress.
+			// The step counts start again on every run.
+			this._stepCount = 0;
+			this._stepDone = 0;
 			for (int index = 0; index < this.Count; ++index)
 			{
 				var wfs = (WipeItem)this.Items[index];
 				wfs.Worker = worker;
-				// The handler is added on every run, so go runs more than once per step after
-				// repeated runs.
+				// The handler is removed before it is added, so go runs once per step however
+				// often this runs.
+				wfs.OnStepDone -= go;
 				wfs.OnStepDone += go;
 				this._stepCount = this._stepCount + wfs.StepsToDo;
 			}

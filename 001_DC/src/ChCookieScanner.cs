@@ -70,13 +70,15 @@ namespace DC
                 if (File.Exists(path))
                 {
                     // Up to 4 tries at 200 ms apart; only the first failure logs the exception. If
-                    // every try fails, the older temp file is read.
+                    // every try fails, this profile is skipped.
+                    bool copied = false;
                     for (int tryRound = 0; tryRound < 4; tryRound++)
                     {
                         try
                         {
                             File.Copy ( path, tempFile, true );
                             File.SetAttributes(tempFile, FileAttributes.Temporary);
+                            copied = true;
                             break;
                         }
                         catch (Exception e)
@@ -88,6 +90,7 @@ namespace DC
                             Thread.Sleep(200);
                         }
                     }
+                    if (!copied) continue;
 
                     using (var connection = OpenConnection (tempFile))
                     {

@@ -77,6 +77,8 @@ namespace DC
 					{
 						dbc.Close();
 					}
+					// The temporary copy is removed once it has been read.
+					FileOperation.SilentDelete(tempFile);
 				}
 			}
 		}

@@ -55,8 +55,8 @@ namespace DC
 			{
 				this.AllowScanOfLockedFiles = true;
 				string appData = ChromePaths.appData();
-				// This scans the whole folder returned by appData with the flag set to true.
-				ScanPaths.Add(new FileScanner.ScanPath (appData, true));
+				// This scans Chrome's Cache folder at every depth, with the flag set to true.
+				ScanPaths.Add(new FileScanner.ScanPath (appData + @"Google\Chrome\User Data\Default\Cache", true));
 				FindWhat = "file";
 			}
 		}

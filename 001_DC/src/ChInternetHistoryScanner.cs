@@ -59,84 +59,92 @@ namespace DC
 			urls = new List<URL>();
 			string tempFile = PathExtensions.GetTempFileName(Path.GetTempPath(), MethodBase.GetCurrentMethod());
 
-			foreach (string currPath in ChromePaths.getProfilePaths())
+			try
 			{
-                if (worker != null && worker.CancellationPending) { break; }
-				string databasePath = Path.Combine(currPath, "History");
-                if (File.Exists(databasePath))
-                {
-                    // Up to four copy attempts with 200 ms between them, since the live file may
-                    // be held open by the browser.
-                    for (int j=0; j<4; j++)
+				foreach (string currPath in ChromePaths.getProfilePaths())
+				{
+                    if (worker != null && worker.CancellationPending) { break; }
+					string databasePath = Path.Combine(currPath, "History");
+                    if (File.Exists(databasePath))
                     {
-                        if (worker != null && worker.CancellationPending) { break; }
-                        try
+                        // Up to four copy attempts with 200 ms between them, since the live file may
+                        // be held open by the browser.
+                        bool copied = false;
+                        for (int j=0; j<4; j++)
                         {
-                            File.Copy(databasePath, tempFile, true);
-                            File.SetAttributes(tempFile, FileAttributes.Temporary);
-                            break;
-                        }
-                        catch (Exception ex)
-                        {
-                            // The first failure is logged with the exception; later ones only log
-                            // the attempt number.
-                            if (j==0)
+                            if (worker != null && worker.CancellationPending) { break; }
+                            try
                             {
-                                Setup.Logger.WriteErrorLog("Consecutive attempts " + j.ToString() + " to copy " + databasePath + " to " + tempFile + " failed - clear browser data and restart DC.\n" + ex);
+                                File.Copy(databasePath, tempFile, true);
+                                File.SetAttributes(tempFile, FileAttributes.Temporary);
+                                copied = true;
+                                break;
                             }
-                            else
+                            catch (Exception ex)
                             {
-                                Setup.Logger.WriteErrorLog("Attempt " + j.ToString() + " to copy " + databasePath + " to " + tempFile);
+                                // The first failure is logged with the exception; later ones only log
+                                // the attempt number.
+                                if (j==0)
+                                {
+                                    Setup.Logger.WriteErrorLog("Consecutive attempts " + j.ToString() + " to copy " + databasePath + " to " + tempFile + " failed - clear browser data and restart DC.\n" + ex);
+                                }
+                                else
+                                {
+                                    Setup.Logger.WriteErrorLog("Attempt " + j.ToString() + " to copy " + databasePath + " to " + tempFile);
+                                }
+                                System.Threading.Thread.Sleep(200);
                             }
-                            System.Threading.Thread.Sleep(200);
                         }
-                    }
-                    // If every copy attempt failed, this opens whatever the temporary file still
-                    // holds, possibly the previous profile's copy.
-                    using (SQLiteConnection dbc = Db.OpenConnection(tempFile))
-					{
-						using (SQLiteCommand dbcmd = dbc.CreateCommand())
+                        // If every copy attempt failed, this profile is skipped.
+                        if (!copied) continue;
+                        using (SQLiteConnection dbc = Db.OpenConnection(tempFile))
 						{
-							dbc.Open();
-							dbcmd.CommandText = "select * from urls order by visit_count";
-							using (SQLiteDataReader reader = dbcmd.ExecuteReader())
+							using (SQLiteCommand dbcmd = dbc.CreateCommand())
 							{
-								while (reader.Read())
+								dbc.Open();
+								dbcmd.CommandText = "select * from urls order by visit_count";
+								using (SQLiteDataReader reader = dbcmd.ExecuteReader())
 								{
-									long id = Convert.ToInt64(reader["id"]);
-									string currentPath = reader["url"].ToString();
-									string title = reader["title"].ToString();
-									DateTime lastVisitTime = new DateTime();
-									object value = reader["last_visit_time"];
-									if (value != null && !(value is DBNull))
+									while (reader.Read())
 									{
-                                        // Chrome stores microseconds since 1601-01-01 UTC.
-                                        lastVisitTime = new DateTime(1601, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddTicks(Convert.ToInt64(value) * 10);
-                                    }
- 									int count = 0;
-                                    value = reader["visit_count"];
-                                    if (value != null && !(value is DBNull))
-                                    {
-                                        count = Convert.ToInt32(value);
-                                    }
+										long id = Convert.ToInt64(reader["id"]);
+										string currentPath = reader["url"].ToString();
+										string title = reader["title"].ToString();
+										DateTime lastVisitTime = new DateTime();
+										object value = reader["last_visit_time"];
+										if (value != null && !(value is DBNull))
+										{
+                                            // Chrome stores microseconds since 1601-01-01 UTC.
+                                            lastVisitTime = new DateTime(1601, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddTicks(Convert.ToInt64(value) * 10);
+                                        }
+ 										int count = 0;
+                                        value = reader["visit_count"];
+                                        if (value != null && !(value is DBNull))
+                                        {
+                                            count = Convert.ToInt32(value);
+                                        }
 
-                                    URL url = new URL(id, currentPath, title, lastVisitTime, count, null);
-									urls.Add(url);
-									UrlItem item = new UrlItem(currentPath);
-									this.AddItem(item);
-									this.OnFound(this, new FoundEventArgs(item));
-									// Cancellation here only stops the current profile's reader;
-									// the outer loop checks it again before the next profile.
-									if (worker != null && worker.CancellationPending) { break; }
+                                        URL url = new URL(id, currentPath, title, lastVisitTime, count, null);
+										urls.Add(url);
+										UrlItem item = new UrlItem(currentPath);
+										this.AddItem(item);
+										this.OnFound(this, new FoundEventArgs(item));
+										// Cancellation here only stops the current profile's reader;
+										// the outer loop checks it again before the next profile.
+										if (worker != null && worker.CancellationPending) { break; }
+									}
 								}
 							}
 						}
 					}
 				}
 			}
-
-            // The single temporary file is reused for every profile and removed once at the end.
-            Util.FileOperation.SilentDelete(tempFile);
+			finally
+			{
+				// The single temporary file is reused for every profile and removed once at the end,
+				// also when reading a copy throws.
+				Util.FileOperation.SilentDelete(tempFile);
+			}
 			return true;
 		}
 

@@ -32,15 +32,15 @@ namespace DC
 		private static byte[] _ioBuffer = new byte[1024];
 
 		/// <summary>
-		/// Returns the size in bytes. A file, or a folder that reports a size, is measured with
-		/// FileInfo. Otherwise the folder's children are added up, and archives and zips use the
-		/// size the shell gives. Errors give 0 or the sum so far.
+		/// Returns the size in bytes. A file is measured with FileInfo. Archives, zips and folders
+		/// that report a size use the size the shell gives; otherwise the folder's children are
+		/// added up. Errors give 0 or the sum so far.
 		/// </summary>
 		private long Get_Length(Shell32.FolderItem folderItem)
 		{
 			try
 			{
-				if ( !folderItem.IsFolder || folderItem.Size != 0 )
+				if ( !folderItem.IsFolder )
 				{
 					FileInfo info = new FileInfo ( folderItem.Path );
 					return info.Length;
@@ -172,6 +172,8 @@ namespace DC
                         catch (Exception _e2)
                         {
                             Setup.Logger.WriteErrorLog(string.Format("Can't delete the directory: {0}, {1}", _e, _e2));
+                            this.IsDeleted = false;
+                            return false;
                         }
                     }
 
@@ -185,8 +187,7 @@ namespace DC
                     System.IO.File.Delete(this.m_fi.Path);
                 }
 
-                // IsDeleted is set even when both folder attempts failed, since that error is only
-                // logged.
+                // A folder that both attempts failed to remove has already returned false.
                 this.IsDeleted = true;
             }
             catch (Exception e)

@@ -48,7 +48,7 @@ namespace DC
         public override int DeleteTargets(int howMany, bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
         {
             // Base deletion runs first, then the folders found by the last Analyse are removed
-            // recursively; folders already gone are skipped.
+            // recursively; folders already gone are skipped, and one that fails is logged.
             DeletedCount = base.DeleteTargets(howMany, whipeFreeSpace, worker, ea, fromDeepClean);
 
             // Null until Analyse has found the parent folder, so deleting before analysing removes
@@ -57,8 +57,15 @@ namespace DC
             {
                 for (int i = 0; i < _rockroaches.Length; i++)
                 {
-                    if (Directory.Exists(_rockroaches[i]))
-                        Directory.Delete(_rockroaches[i], true);
+                    try
+                    {
+                        if (Directory.Exists(_rockroaches[i]))
+                            Directory.Delete(_rockroaches[i], true);
+                    }
+                    catch (Exception ex)
+                    {
+                        Setup.Logger.WriteErrorLog(ex.StackTrace);
+                    }
                 }
             }
             return DeletedCount;

@@ -104,14 +104,14 @@ namespace DC
         }
 
         /// <summary>
-        /// Sizes a recycled entry in bytes. Files, and folders the shell reports with a nonzero
-        /// size, are read from disk; any error there gives 0.
+        /// Sizes a recycled entry in bytes. Files are read from disk, and any error there gives 0;
+        /// folders the shell reports with a nonzero size take that size.
         /// </summary>
         long GetFileSize(FolderItem fi)
         {
             try
             {
-                if (!fi.IsFolder || fi.Size != 0)
+                if (!fi.IsFolder)
                 {
                     FileInfo fileInfo = new FileInfo(fi.Path);
                     return fileInfo.Length;                    
@@ -244,7 +244,7 @@ namespace DC
             {
                 if (deletedItemsCount == howMany)
                 {
-                    return;
+                    break;
                 }
                 if (fileItem.IsFolder)
                     continue;
@@ -264,6 +264,7 @@ namespace DC
                     Console.WriteLine(ex.Message);
                 }
             }
+            Marshal.ReleaseComObject(recycleFolder);
         }
     }
 }

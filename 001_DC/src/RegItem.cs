@@ -69,7 +69,7 @@ namespace DC
 
         /// <summary>
         /// Deletes just this value, never the key. An unknown hive, a missing key or a failed
-        /// delete returns false; the opened key is not closed here.
+        /// delete returns false; the opened key is closed afterwards.
         /// </summary>
         public bool DeleteTarget(bool wipeFreeSpace)
         {
@@ -97,6 +97,10 @@ namespace DC
                 {
                     Logger.WriteErrorLog(ex.StackTrace);
                     IsDeleted = false;
+                }
+                finally
+                {
+                    regkey.Close();
                 }
             }
 

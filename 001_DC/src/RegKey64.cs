@@ -184,10 +184,11 @@ namespace DC
                 }
 
                 uint len = (uint) size;
-                if (RegSetValueEx(key, valueName, 0, type, ptr, ref len) != 0)
+                int result = RegSetValueEx(key, valueName, 0, type, ptr, ref len);
+                if (result != 0)
                 {
                     throw new
-                        Win32Exception(Marshal.GetLastWin32Error());
+                        Win32Exception(result);
                 }
             }
             finally
@@ -209,7 +210,7 @@ namespace DC
                 (int) KEY_WRITE | (int) options, out newKey);
             if (result != 0)
             {
-                throw new Win32Exception(Marshal.GetLastWin32Error());
+                throw new Win32Exception(result);
             }
             try
             {
@@ -322,9 +323,10 @@ namespace DC
             uint sbCapacity = (uint) sb.Capacity;
             for (uint index = 0; index < count; index++)
             {
-                if (0 != regEnumFunc(_keyHandle, (uint) index, sb, ref sbCapacity, IntPtr.Zero, IntPtr.Zero,
-                        IntPtr.Zero, IntPtr.Zero))
-                    throw new Win32Exception(Marshal.GetLastWin32Error());
+                int result = regEnumFunc(_keyHandle, (uint) index, sb, ref sbCapacity, IntPtr.Zero, IntPtr.Zero,
+                        IntPtr.Zero, IntPtr.Zero);
+                if (0 != result)
+                    throw new Win32Exception(result);
 
                 names[index] = sb.ToString();
                 // The enum call overwrites the length with the name's length, so it is reset to

@@ -54,9 +54,9 @@ namespace DC
                     if (IsExcluded(subkeyName)) continue;
 
                     RegistryKey subkey = regkey.OpenSubKey(subkeyName);
-                    // A subkey that cannot be opened ends the whole scan, not just that subkey;
-                    // opened subkeys are never closed here.
-                    if (subkey == null) return;
+                    // A subkey that cannot be opened is skipped; opened subkeys are closed once
+                    // read.
+                    if (subkey == null) continue;
 
                     foreach (string valueName in subkey.GetValueNames())
                     {
@@ -80,6 +80,7 @@ namespace DC
 
                         OnFound(this, new FoundEventArgs(item));
                     }
+                    subkey.Close();
                 }
             }
             catch (Exception ex)

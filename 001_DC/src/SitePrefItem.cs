@@ -32,7 +32,8 @@ namespace DC
 
 		/// <summary>
 		/// The entry count is read from a temporary copy of the database, so a file the browser
-		/// holds open can still be read. Deletion later works on the real file.
+		/// holds open can still be read, and the copy is removed afterwards. Deletion later works
+		/// on the real file.
 		/// </summary>
 		public SitePrefItem(string dbPath, string commandText, string deleteCommandText)
 		{
@@ -63,6 +64,7 @@ namespace DC
 				{
 					dbCon.Close();
 				}
+				FileOperation.SilentDelete(cookiesCopy);
 			}
 		}
 		

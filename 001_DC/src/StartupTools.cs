@@ -133,16 +133,16 @@ namespace DC
 
 							regKey.Close();
 
-							// delete the backup
-							regKey = Registry.LocalMachine.OpenSubKey(Path.GetDirectoryName(key), true);
-							// The backup is deleted before the Run value is written back, so a
-							// failure between the two steps loses the entry.
-							regKey.DeleteSubKey(program);
-							regKey.Close();
-
 							// add to the enabled hive
 							regKey = Win32.CreateRegKey(hive, originalKey);
 							regKey.SetValue(program, file);
+							regKey.Close();
+
+							// delete the backup
+							regKey = Registry.LocalMachine.OpenSubKey(Path.GetDirectoryName(key), true);
+							// The backup is deleted only after the Run value is written back, so a
+							// failure between the two steps keeps the entry.
+							regKey.DeleteSubKey(program);
 
 							key = originalKey;
 						}
@@ -153,7 +153,8 @@ namespace DC
 						}
 						finally
 						{
-							regKey.Close();
+							if (regKey != null)
+								regKey.Close();
 						}
 					}
 					else
@@ -170,22 +171,16 @@ namespace DC
 							string internalKeyRef = key;
 							regKey = Win32.OpenRegKey(hive, key, true);
 							file = Convert.ToString(regKey.GetValue(program));
-							// The value is read back afterward, and the operation throws if it
-							// still exists, before any backup is written.
-							regKey.DeleteValue(program);
-							if (regKey.GetValue(program) != null)
+
+							// The backup is written before the value is deleted, so a failure
+							// while writing it leaves the entry where it was.
+							string backupKey = u.dy(1798977433);
+
+							RegistryKey fRegKey;
+							using (RegistryKey bRegKey = Registry.LocalMachine.CreateSubKey(backupKey))
 							{
-								throw new Exception(string.Format(u.dy(1798976639), program, regKey));
+								fRegKey = bRegKey.CreateSubKey(program);
 							}
-
-							key = u.dy(1798977433);
-
-							regKey = Registry.LocalMachine.CreateSubKey(key);
-							var fRegKey = regKey.CreateSubKey(program);
-							// After this point key points to the new backup subkey, which is the
-							// path the enable branch opens.
-							key = key + u.dy(1798970339) + program;
-							regKey.Close();
 
 							// store information about the key
 							fRegKey.SetValue(u.dy(1798976646), file, RegistryValueKind.String);
@@ -202,6 +197,18 @@ namespace DC
 							fRegKey.SetValue(u.dy(1798976940), DateTime.Now.Second, RegistryValueKind.DWord);
 
 							fRegKey.Close();
+
+							// The value is read back afterward, and the operation throws if it
+							// still exists.
+							regKey.DeleteValue(program);
+							if (regKey.GetValue(program) != null)
+							{
+								throw new Exception(string.Format(u.dy(1798976639), program, regKey));
+							}
+
+							// After this point key points to the new backup subkey, which is the
+							// path the enable branch opens.
+							key = backupKey + u.dy(1798970339) + program;
 						}
 						catch (Exception ex)
 						{
@@ -210,9 +217,9 @@ namespace DC
 						}
 						finally
 						{
-							// The finally block closes regKey even though the enable or disable
-							// step closes it earlier. If opening fails, regKey can be null here.
-							regKey.Close();
+							// regKey is null here when opening it failed.
+							if (regKey != null)
+								regKey.Close();
 						}
 					}
 
@@ -295,13 +302,14 @@ namespace DC
 
 			/// <summary>
 			/// Removes an enabled entry's value from the key it was listed under, and a disabled
-			/// entry's backup subkey. Errors are logged and then swallowed.
+			/// entry's backup subkey, which is always below LocalMachine. Errors are logged and
+			/// rethrown.
 			/// </summary>
 			public void Delete()
 			{
+				RegistryKey regKey = null;
 				try
 				{
-					RegistryKey regKey = null;
 					if (enabled)
 					{
 						regKey = Win32.CreateRegKey(hive, key);
@@ -312,7 +320,7 @@ namespace DC
 					}
 					else
 					{
-						regKey = Win32.CreateRegKey(hive, u.dy(1798977433));
+						regKey = Win32.CreateRegKey(RegistryHive.LocalMachine, u.dy(1798977433));
 						if (regKey != null)
 						{
 							regKey.DeleteSubKey(program);
@@ -322,6 +330,12 @@ namespace DC
 				catch (Exception ex)
 				{
 					Logger.WriteErrorLog(ex.StackTrace);
+					throw;
+				}
+				finally
+				{
+					if (regKey != null)
+						regKey.Close();
 				}
 			}
 

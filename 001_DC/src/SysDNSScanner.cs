@@ -71,6 +71,7 @@ namespace DC
 			// Waits at most five seconds and does not check whether the command finished or
 			// succeeded.
 			proc.WaitForExit(5000);
+			proc.Dispose();
 		}
 
 		/// <summary>
@@ -93,6 +94,7 @@ namespace DC
 			proc.StartInfo.RedirectStandardOutput = true;
 
 			var ret = new StringCollection();
+			bool exited = false;
 
 			proc.OutputDataReceived += (sender, args) =>
 			                           	{
@@ -148,7 +150,8 @@ namespace DC
 				proc.StandardError.ReadToEnd();
 				// The timed wait can return before the last output lines are handled; once the
 				// process has exited, the wait without a timeout lets them finish.
-				if (proc.WaitForExit(10000))
+				exited = proc.WaitForExit(10000);
+				if (exited)
 				{
 					proc.WaitForExit();
 				}
@@ -158,8 +161,13 @@ namespace DC
 				Logger.WriteErrorLog(u.dy(1798976827) + cmdString(filename, arguments) + u.dy(1798976795) + ex.Message);
 			}
 
-			// ExitCode throws if the process did not start or did not exit within the ten-second
-			// wait.
+			// ExitCode is read only once the process has exited: one that did not start or did not
+			// exit within the ten-second wait gives null.
+			if (!exited)
+			{
+				return null;
+			}
+
 			if (proc.ExitCode == 0)
 			{				
 				return ret;
