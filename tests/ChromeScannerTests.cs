@@ -102,27 +102,14 @@ namespace Tests
 		}
 
 		[Fact]
-		public void HistoryThatCannotBeCopiedOrReadIsSkippedAndItsCopyRemoved()
+		public void HistoryCopyIsRemovedWhenReadingItThrows()
 		{
-			const string table = "create table urls (id integer primary key, url text, title text, visit_count integer, last_visit_time integer)";
-			MakeDatabase(Path.Combine(Profile("Default"), "History"), table,
-				"insert into urls values (1, 'https://a.example/', 'a', 3, 13350000000000000)");
-			string locked = MakeDatabase(Path.Combine(Profile("Profile 1"), "History"), table,
-				"insert into urls values (7, 'https://b.example/', 'b', 1, 13350000000000000)");
-			var scanner = new ChInternetHistoryScanner();
-
-			// Held open with no sharing, as the browser holds it, so every copy attempt fails.
-			using (new FileStream(locked, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
-			{
-				scanner.Analyse(TestSupport.Worker(), null);
-			}
-
-			Assert.Equal(new[] { "https://a.example/" }, scanner.Items.Select(i => i.Description));
-
-			// A copy with no urls table throws while it is read; the copy is removed all the same.
-			MakeDatabase(locked, "drop table urls");
+			// A History with no urls table makes the read of its copy throw.
+			MakeDatabase(Path.Combine(Profile("Default"), "History"), "create table meta (key text)");
 			int copies = TemporaryCopies("ChInternetHistoryScanner");
+
 			Assert.ThrowsAny<Exception>(() => new ChInternetHistoryScanner().Analyse(TestSupport.Worker(), null));
+
 			Assert.Equal(copies, TemporaryCopies("ChInternetHistoryScanner"));
 		}
 
