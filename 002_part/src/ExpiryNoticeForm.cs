@@ -246,11 +246,11 @@ public sealed class ExpiryNoticeForm : KryptonForm {
 		this.btnMoreInfo.StateCommon.Border.Width = 0;
 		this.btnMoreInfo.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.White;
 		this.btnMoreInfo.StateCommon.Content.ShortText.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.0F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-		this.btnMoreInfo.StateNormal.Back.Image = ImageResources.ei();
+		this.btnMoreInfo.StateNormal.Back.Image = ImageResources.ButtonNormal;
 		this.btnMoreInfo.StateNormal.Back.ImageStyle = ComponentFactory.Krypton.Toolkit.PaletteImageStyle.CenterMiddle;
-		this.btnMoreInfo.StatePressed.Back.Image = ImageResources.ej();
+		this.btnMoreInfo.StatePressed.Back.Image = ImageResources.ButtonPressed;
 		this.btnMoreInfo.StatePressed.Back.ImageStyle = ComponentFactory.Krypton.Toolkit.PaletteImageStyle.CenterMiddle;
-		this.btnMoreInfo.StateTracking.Back.Image = ImageResources.eh();
+		this.btnMoreInfo.StateTracking.Back.Image = ImageResources.ButtonTracking;
 		this.btnMoreInfo.StateTracking.Back.ImageStyle = ComponentFactory.Krypton.Toolkit.PaletteImageStyle.CenterMiddle;
 		this.btnMoreInfo.TabIndex = 58;
 		this.btnMoreInfo.Values.Text = "More Details";
@@ -278,7 +278,7 @@ public sealed class ExpiryNoticeForm : KryptonForm {
 		// pbLogo
 		// 
 		this.pbLogo.BackColor = System.Drawing.Color.Transparent;
-		this.pbLogo.Image = ImageResources.ex();
+		this.pbLogo.Image = ImageResources.Logo;
 		this.pbLogo.Location = new System.Drawing.Point(28, 124);
 		this.pbLogo.Name = "pbLogo";
 		this.pbLogo.Size = new System.Drawing.Size(240, 55);
@@ -289,7 +289,7 @@ public sealed class ExpiryNoticeForm : KryptonForm {
 		// pbBullet1
 		// 
 		this.pbBullet1.BackColor = System.Drawing.Color.Transparent;
-		this.pbBullet1.Image = ImageResources.ef();
+		this.pbBullet1.Image = ImageResources.Bullet;
 		this.pbBullet1.Location = new System.Drawing.Point(16, 270);
 		this.pbBullet1.Margin = new System.Windows.Forms.Padding(0);
 		this.pbBullet1.Name = "pb1";
@@ -314,7 +314,7 @@ public sealed class ExpiryNoticeForm : KryptonForm {
 		// pbBullet2
 		// 
 		this.pbBullet2.BackColor = System.Drawing.Color.Transparent;
-		this.pbBullet2.Image = ImageResources.ef();
+		this.pbBullet2.Image = ImageResources.Bullet;
 		this.pbBullet2.Location = new System.Drawing.Point(16, 300);
 		this.pbBullet2.Margin = new System.Windows.Forms.Padding(0);
 		this.pbBullet2.Name = "pb2";
@@ -339,7 +339,7 @@ public sealed class ExpiryNoticeForm : KryptonForm {
 		// pbBullet3
 		// 
 		this.pbBullet3.BackColor = System.Drawing.Color.Transparent;
-		this.pbBullet3.Image = ImageResources.ef();
+		this.pbBullet3.Image = ImageResources.Bullet;
 		this.pbBullet3.Location = new System.Drawing.Point(16, 330);
 		this.pbBullet3.Margin = new System.Windows.Forms.Padding(0);
 		this.pbBullet3.Name = "pb3";
@@ -364,7 +364,7 @@ public sealed class ExpiryNoticeForm : KryptonForm {
 		// pbBullet4
 		// 
 		this.pbBullet4.BackColor = System.Drawing.Color.Transparent;
-		this.pbBullet4.Image = ImageResources.ef();
+		this.pbBullet4.Image = ImageResources.Bullet;
 		this.pbBullet4.Location = new System.Drawing.Point(16, 360);
 		this.pbBullet4.Margin = new System.Windows.Forms.Padding(0);
 		this.pbBullet4.Name = "pb4";
@@ -404,7 +404,7 @@ public sealed class ExpiryNoticeForm : KryptonForm {
 		// 
 		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-		this.BackgroundImage = ImageResources.eu();
+		this.BackgroundImage = ImageResources.Background;
 		this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 		this.ClientSize = new System.Drawing.Size(296, 450);
 		this.Controls.Add(this.lblEdition);

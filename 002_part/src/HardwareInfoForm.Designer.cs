@@ -70,7 +70,7 @@ public sealed partial class HardwareInfoForm
 		// 
 		// logoPictureBox
 		// 
-		logoPictureBox.Image = ImageResources.ex();
+		logoPictureBox.Image = ImageResources.Logo;
 		logoPictureBox.Location = new Point(90, 12);
 		logoPictureBox.Name = "logoPictureBox";
 		logoPictureBox.Size = new Size(240, 55);
@@ -142,7 +142,7 @@ public sealed partial class HardwareInfoForm
 		// 
 		// pictureBox1
 		// 
-		pictureBox1.Image = ImageResources.ef();
+		pictureBox1.Image = ImageResources.Bullet;
 		pictureBox1.Margin = new Padding(4, 6, 0, 0);
 		pictureBox1.Name = "pictureBox1";
 		pictureBox1.Size = new Size(15, 15);
@@ -169,7 +169,7 @@ public sealed partial class HardwareInfoForm
 		// 
 		// pictureBox2
 		// 
-		pictureBox2.Image = ImageResources.ef();
+		pictureBox2.Image = ImageResources.Bullet;
 		pictureBox2.Margin = new Padding(4, 6, 0, 0);
 		pictureBox2.Name = "pictureBox2";
 		pictureBox2.Size = new Size(15, 15);
@@ -196,7 +196,7 @@ public sealed partial class HardwareInfoForm
 		// 
 		// pictureBox3
 		// 
-		pictureBox3.Image = ImageResources.ef();
+		pictureBox3.Image = ImageResources.Bullet;
 		pictureBox3.Margin = new Padding(4, 6, 0, 0);
 		pictureBox3.Name = "pictureBox3";
 		pictureBox3.Size = new Size(15, 15);
@@ -223,7 +223,7 @@ public sealed partial class HardwareInfoForm
 		// 
 		// pictureBox4
 		// 
-		pictureBox4.Image = ImageResources.ef();
+		pictureBox4.Image = ImageResources.Bullet;
 		pictureBox4.Margin = new Padding(4, 6, 0, 0);
 		pictureBox4.Name = "pictureBox4";
 		pictureBox4.Size = new Size(15, 15);
@@ -250,7 +250,7 @@ public sealed partial class HardwareInfoForm
 		// 
 		// pictureBox5
 		// 
-		pictureBox5.Image = ImageResources.ef();
+		pictureBox5.Image = ImageResources.Bullet;
 		pictureBox5.Margin = new Padding(4, 6, 0, 0);
 		pictureBox5.Name = "pictureBox5";
 		pictureBox5.Size = new Size(15, 15);
@@ -277,7 +277,7 @@ public sealed partial class HardwareInfoForm
 		// 
 		// pictureBox6
 		// 
-		pictureBox6.Image = ImageResources.ef();
+		pictureBox6.Image = ImageResources.Bullet;
 		pictureBox6.Margin = new Padding(4, 6, 0, 0);
 		pictureBox6.Name = "pictureBox6";
 		pictureBox6.Size = new Size(15, 15);
@@ -304,7 +304,7 @@ public sealed partial class HardwareInfoForm
 		// 
 		// pictureBox7
 		// 
-		pictureBox7.Image = ImageResources.ef();
+		pictureBox7.Image = ImageResources.Bullet;
 		pictureBox7.Margin = new Padding(4, 6, 0, 0);
 		pictureBox7.Name = "pictureBox7";
 		pictureBox7.Size = new Size(15, 15);
@@ -331,7 +331,7 @@ public sealed partial class HardwareInfoForm
 		// 
 		// pictureBox8
 		// 
-		pictureBox8.Image = ImageResources.ef();
+		pictureBox8.Image = ImageResources.Bullet;
 		pictureBox8.Margin = new Padding(4, 6, 0, 0);
 		pictureBox8.Name = "pictureBox8";
 		pictureBox8.Size = new Size(15, 15);
@@ -358,7 +358,7 @@ public sealed partial class HardwareInfoForm
 		// 
 		// pictureBox9
 		// 
-		pictureBox9.Image = ImageResources.ef();
+		pictureBox9.Image = ImageResources.Bullet;
 		pictureBox9.Margin = new Padding(4, 6, 0, 0);
 		pictureBox9.Name = "pictureBox9";
 		pictureBox9.Size = new Size(15, 15);

@@ -17,51 +17,51 @@ internal sealed partial class ImageResources
 	private static readonly Icon main = Icon.FromHandle(new Bitmap(32, 32).GetHicon());
 
 	/// <summary>
-	/// The action button's normal back image.
+	/// A button's normal back image.
 	/// </summary>
-	internal static Bitmap ei()
+	internal static Bitmap ButtonNormal
 	{
-		return buttonNormal;
+		get { return buttonNormal; }
 	}
 
 	/// <summary>
-	/// The action button's pressed back image.
+	/// A button's pressed back image.
 	/// </summary>
-	internal static Bitmap ej()
+	internal static Bitmap ButtonPressed
 	{
-		return buttonPressed;
+		get { return buttonPressed; }
 	}
 
 	/// <summary>
-	/// The action button's mouse-over back image.
+	/// A button's mouse-over back image.
 	/// </summary>
-	internal static Bitmap eh()
+	internal static Bitmap ButtonTracking
 	{
-		return buttonTracking;
+		get { return buttonTracking; }
 	}
 
 	/// <summary>
 	/// The logo.
 	/// </summary>
-	internal static Bitmap ex()
+	internal static Bitmap Logo
 	{
-		return logo;
+		get { return logo; }
 	}
 
 	/// <summary>
 	/// A bullet.
 	/// </summary>
-	internal static Bitmap ef()
+	internal static Bitmap Bullet
 	{
-		return bullet;
+		get { return bullet; }
 	}
 
 	/// <summary>
 	/// The notices' background.
 	/// </summary>
-	internal static Bitmap eu()
+	internal static Bitmap Background
 	{
-		return background;
+		get { return background; }
 	}
 
 	internal static Bitmap Watermark

@@ -36,7 +36,7 @@ public sealed partial class LicenseExpiryForm
 		// 
 		// pictureBox1
 		// 
-		pictureBox1.Image = ImageResources.ex();
+		pictureBox1.Image = ImageResources.Logo;
 		pictureBox1.Location = new Point(60, 10);
 		pictureBox1.Name = "pictureBox1";
 		pictureBox1.Size = new Size(240, 55);
@@ -44,7 +44,7 @@ public sealed partial class LicenseExpiryForm
 		// 
 		// pictureBox2
 		// 
-		pictureBox2.Image = ImageResources.ef();
+		pictureBox2.Image = ImageResources.Bullet;
 		pictureBox2.Location = new Point(10, 78);
 		pictureBox2.Name = "pictureBox2";
 		pictureBox2.Size = new Size(15, 15);
@@ -52,7 +52,7 @@ public sealed partial class LicenseExpiryForm
 		// 
 		// pictureBox3
 		// 
-		pictureBox3.Image = ImageResources.ef();
+		pictureBox3.Image = ImageResources.Bullet;
 		pictureBox3.Location = new Point(10, 192);
 		pictureBox3.Name = "pictureBox3";
 		pictureBox3.Size = new Size(15, 15);
@@ -60,7 +60,7 @@ public sealed partial class LicenseExpiryForm
 		// 
 		// pictureBox4
 		// 
-		pictureBox4.Image = ImageResources.ef();
+		pictureBox4.Image = ImageResources.Bullet;
 		pictureBox4.Location = new Point(10, 148);
 		pictureBox4.Name = "pictureBox4";
 		pictureBox4.Size = new Size(15, 15);
@@ -210,9 +210,9 @@ public sealed partial class LicenseExpiryForm
 		closeButton.StateCommon.Border.Width = 0;
 		closeButton.StateCommon.Content.ShortText.Color1 = Color.White;
 		closeButton.StateCommon.Content.ShortText.Font = new Font("Microsoft Sans Serif", 11f, FontStyle.Bold);
-		closeButton.StateNormal.Back.Image = ImageResources.ei();
-		closeButton.StatePressed.Back.Image = ImageResources.ej();
-		closeButton.StateTracking.Back.Image = ImageResources.eh();
+		closeButton.StateNormal.Back.Image = ImageResources.ButtonNormal;
+		closeButton.StatePressed.Back.Image = ImageResources.ButtonPressed;
+		closeButton.StateTracking.Back.Image = ImageResources.ButtonTracking;
 		closeButton.TabIndex = 0;
 		// 
 		// LicenseExpiryForm

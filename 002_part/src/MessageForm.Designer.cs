@@ -56,9 +56,9 @@ public sealed partial class MessageForm
 		okButton.StateCommon.Border.Width = 0;
 		okButton.StateCommon.Content.ShortText.Color1 = Color.White;
 		okButton.StateCommon.Content.ShortText.Font = new Font("Microsoft Sans Serif", 11f, FontStyle.Bold);
-		okButton.StateNormal.Back.Image = ImageResources.ei();
-		okButton.StatePressed.Back.Image = ImageResources.ej();
-		okButton.StateTracking.Back.Image = ImageResources.eh();
+		okButton.StateNormal.Back.Image = ImageResources.ButtonNormal;
+		okButton.StatePressed.Back.Image = ImageResources.ButtonPressed;
+		okButton.StateTracking.Back.Image = ImageResources.ButtonTracking;
 		okButton.TabIndex = 0;
 		// 
 		// MessageForm

@@ -50,7 +50,7 @@ public sealed partial class ProductInfoForm
 		// 
 		// logoPictureBox
 		// 
-		logoPictureBox.Image = ImageResources.ex();
+		logoPictureBox.Image = ImageResources.Logo;
 		logoPictureBox.Location = new Point(90, 16);
 		logoPictureBox.Name = "logoPictureBox";
 		logoPictureBox.Size = new Size(240, 55);
@@ -162,7 +162,7 @@ public sealed partial class ProductInfoForm
 		// 
 		// pictureBox1
 		// 
-		pictureBox1.Image = ImageResources.ef();
+		pictureBox1.Image = ImageResources.Bullet;
 		pictureBox1.Margin = new Padding(4, 6, 0, 0);
 		pictureBox1.Name = "pictureBox1";
 		pictureBox1.Size = new Size(15, 15);
@@ -179,7 +179,7 @@ public sealed partial class ProductInfoForm
 		// 
 		// pictureBox2
 		// 
-		pictureBox2.Image = ImageResources.ef();
+		pictureBox2.Image = ImageResources.Bullet;
 		pictureBox2.Margin = new Padding(4, 6, 0, 0);
 		pictureBox2.Name = "pictureBox2";
 		pictureBox2.Size = new Size(15, 15);
@@ -196,7 +196,7 @@ public sealed partial class ProductInfoForm
 		// 
 		// pictureBox3
 		// 
-		pictureBox3.Image = ImageResources.ef();
+		pictureBox3.Image = ImageResources.Bullet;
 		pictureBox3.Margin = new Padding(4, 6, 0, 0);
 		pictureBox3.Name = "pictureBox3";
 		pictureBox3.Size = new Size(15, 15);
@@ -213,7 +213,7 @@ public sealed partial class ProductInfoForm
 		// 
 		// pictureBox4
 		// 
-		pictureBox4.Image = ImageResources.ef();
+		pictureBox4.Image = ImageResources.Bullet;
 		pictureBox4.Margin = new Padding(4, 6, 0, 0);
 		pictureBox4.Name = "pictureBox4";
 		pictureBox4.Size = new Size(15, 15);
@@ -230,7 +230,7 @@ public sealed partial class ProductInfoForm
 		// 
 		// pictureBox5
 		// 
-		pictureBox5.Image = ImageResources.ef();
+		pictureBox5.Image = ImageResources.Bullet;
 		pictureBox5.Margin = new Padding(4, 6, 0, 0);
 		pictureBox5.Name = "pictureBox5";
 		pictureBox5.Size = new Size(15, 15);
@@ -247,7 +247,7 @@ public sealed partial class ProductInfoForm
 		// 
 		// pictureBox6
 		// 
-		pictureBox6.Image = ImageResources.ef();
+		pictureBox6.Image = ImageResources.Bullet;
 		pictureBox6.Margin = new Padding(4, 6, 0, 0);
 		pictureBox6.Name = "pictureBox6";
 		pictureBox6.Size = new Size(15, 15);
@@ -264,7 +264,7 @@ public sealed partial class ProductInfoForm
 		// 
 		// pictureBox7
 		// 
-		pictureBox7.Image = ImageResources.ef();
+		pictureBox7.Image = ImageResources.Bullet;
 		pictureBox7.Margin = new Padding(4, 6, 0, 0);
 		pictureBox7.Name = "pictureBox7";
 		pictureBox7.Size = new Size(15, 15);
@@ -287,9 +287,9 @@ public sealed partial class ProductInfoForm
 		closeButton.StateCommon.Border.Width = 0;
 		closeButton.StateCommon.Content.ShortText.Color1 = Color.White;
 		closeButton.StateCommon.Content.ShortText.Font = new Font("Microsoft Sans Serif", 11f, FontStyle.Bold);
-		closeButton.StateNormal.Back.Image = ImageResources.ei();
-		closeButton.StatePressed.Back.Image = ImageResources.ej();
-		closeButton.StateTracking.Back.Image = ImageResources.eh();
+		closeButton.StateNormal.Back.Image = ImageResources.ButtonNormal;
+		closeButton.StatePressed.Back.Image = ImageResources.ButtonPressed;
+		closeButton.StateTracking.Back.Image = ImageResources.ButtonTracking;
 		closeButton.TabIndex = 0;
 		// 
 		// ProductInfoForm

@@ -52,11 +52,11 @@ public sealed partial class SplashForm
         actionButton.StateCommon.Border.Width = 0;
         actionButton.StateCommon.Content.ShortText.Color1 = Color.White;
         actionButton.StateCommon.Content.ShortText.Font = new Font(StringLookup.GetString(182001993), 11f, FontStyle.Bold, GraphicsUnit.Point, 0xcc);
-        actionButton.StateNormal.Back.Image = ImageResources.ei();
+        actionButton.StateNormal.Back.Image = ImageResources.ButtonNormal;
         actionButton.StateNormal.Back.ImageStyle = PaletteImageStyle.CenterMiddle;
-        actionButton.StatePressed.Back.Image = ImageResources.ej();
+        actionButton.StatePressed.Back.Image = ImageResources.ButtonPressed;
         actionButton.StatePressed.Back.ImageStyle = PaletteImageStyle.CenterMiddle;
-        actionButton.StateTracking.Back.Image = ImageResources.eh();
+        actionButton.StateTracking.Back.Image = ImageResources.ButtonTracking;
         actionButton.StateTracking.Back.ImageStyle = PaletteImageStyle.CenterMiddle;
         actionButton.TabIndex = 58;
         actionButton.Values.Text = StringLookup.GetString(182007225);
@@ -98,7 +98,7 @@ public sealed partial class SplashForm
         // bullet1Picture
         // 
         bullet1Picture.BackColor = Color.Transparent;
-        bullet1Picture.Image = ImageResources.ef();
+        bullet1Picture.Image = ImageResources.Bullet;
         bullet1Picture.Location = new Point(16, 270);
         bullet1Picture.Margin = new Padding(0);
         bullet1Picture.Name = StringLookup.GetString(182001764);
@@ -123,7 +123,7 @@ public sealed partial class SplashForm
         // bullet2Picture
         // 
         bullet2Picture.BackColor = Color.Transparent;
-        bullet2Picture.Image = ImageResources.ef();
+        bullet2Picture.Image = ImageResources.Bullet;
         bullet2Picture.Location = new Point(16, 300);
         bullet2Picture.Margin = new Padding(0);
         bullet2Picture.Name = StringLookup.GetString(182001754);
@@ -148,7 +148,7 @@ public sealed partial class SplashForm
         // bullet3Picture
         // 
         bullet3Picture.BackColor = Color.Transparent;
-        bullet3Picture.Image = ImageResources.ef();
+        bullet3Picture.Image = ImageResources.Bullet;
         bullet3Picture.Location = new Point(16, 330);
         bullet3Picture.Margin = new Padding(0);
         bullet3Picture.Name = StringLookup.GetString(182001736);
@@ -173,7 +173,7 @@ public sealed partial class SplashForm
         // bullet4Picture
         // 
         bullet4Picture.BackColor = Color.Transparent;
-        bullet4Picture.Image = ImageResources.ef();
+        bullet4Picture.Image = ImageResources.Bullet;
         bullet4Picture.Location = new Point(16, 360);
         bullet4Picture.Margin = new Padding(0);
         bullet4Picture.Name = StringLookup.GetString(182001726);
@@ -198,7 +198,7 @@ public sealed partial class SplashForm
         // logoPicture
         // 
         logoPicture.BackColor = Color.Transparent;
-        logoPicture.Image = ImageResources.ex();
+        logoPicture.Image = ImageResources.Logo;
         logoPicture.Location = new Point(28, 124);
         logoPicture.Name = StringLookup.GetString(182007595);
         logoPicture.Size = new Size(240, 55);
@@ -210,7 +210,7 @@ public sealed partial class SplashForm
         // 
         AutoScaleDimensions = new SizeF(6f, 13f);
         AutoScaleMode = AutoScaleMode.Font;
-        BackgroundImage = ImageResources.eu();
+        BackgroundImage = ImageResources.Background;
         BackgroundImageLayout = ImageLayout.Stretch;
         ClientSize = new Size(296, 450);
         Controls.Add(logoPicture);
