@@ -26,16 +26,16 @@ public sealed partial class HardwareInfoForm : KryptonForm
 		this.headerTable3.Paint += this.HeaderTable_Paint;
 		this.headerTable2.Paint += this.HeaderTable_Paint;
 		this.headerTable4.Paint += this.HeaderTable_Paint;
-		this.textLabel1.Text = LocalizedStrings.GetLocalizedText05();
-		this.textLabel2.Text = LocalizedStrings.GetLocalizedText16();
-		this.textLabel3.Text = string.Format(LocalizedStrings.GetLocalizedText19(), Environment.NewLine);
-		this.textLabel5.Text = LocalizedStrings.GetLocalizedText22();
-		this.textLabel4.Text = LocalizedStrings.GetLocalizedText13();
-		this.headerLabel1.Text = LocalizedStrings.GetLocalizedText10();
-		this.headerLabel2.Text = LocalizedStrings.GetLocalizedText11();
-		this.headerLabel3.Text = LocalizedStrings.GetLocalizedText09();
-		this.headerLabel4.Text = LocalizedStrings.GetLocalizedText12();
-		this.closeButton.Text = LocalizedStrings.GetLocalizedText18();
+		this.textLabel1.Text = LocalizedStrings.GetFormBorderLeftClickMinMax();
+		this.textLabel2.Text = LocalizedStrings.GetHtmlMessageBody4C();
+		this.textLabel3.Text = string.Format(LocalizedStrings.GetHtmlMessageBody5FromHyperlink(), Environment.NewLine);
+		this.textLabel5.Text = LocalizedStrings.GetHtmlMessageBody6AddedText();
+		this.textLabel4.Text = LocalizedStrings.GetHtmlMessageBody4Change();
+		this.headerLabel1.Text = LocalizedStrings.GetFormBorderRightClickMinMax();
+		this.headerLabel2.Text = LocalizedStrings.GetFormBorderRightClickRestore();
+		this.headerLabel3.Text = LocalizedStrings.GetFormBorderRightClickMinimize();
+		this.headerLabel4.Text = LocalizedStrings.GetHtmlMessageBody1();
+		this.closeButton.Text = LocalizedStrings.GetHtmlMessageBody4E();
 		// The value labels are emptied and only filled from config after LoadingSplash returns, so
 		// the config fields read below must be set by then.
 		this.compname.Text = (this.ComputerBrand.Text = (this.SystemOS.Text = (this.RAMDetails.Text = (this.ProcessorDetails.Text = string.Empty))));

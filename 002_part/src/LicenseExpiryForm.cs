@@ -28,17 +28,17 @@ public sealed partial class LicenseExpiryForm : KryptonForm
 		this.config = configSplash;
 		// This total message is only the default; it is replaced further down when expiry falls
 		// within the two-week window.
-		this.statusLabel.Text = string.Format(LocalizedStrings.GetLocalizedText26(), this.totalCount);
-		this.closeButton.Text = LocalizedStrings.GetLocalizedText27();
-		this.activationLabel.Text = LocalizedStrings.GetLocalizedText24();
+		this.statusLabel.Text = string.Format(LocalizedStrings.GetHtmlMessageBodyNotificationKeyText(), this.totalCount);
+		this.closeButton.Text = LocalizedStrings.GetHtmlMessageBodyUsersMatching();
+		this.activationLabel.Text = LocalizedStrings.GetHtmlMessageBody6TerminatedText();
 		this.statusLabel.Anchor = AnchorStyles.None;
-		this.headerLabel.Text = LocalizedStrings.GetLocalizedText25();
-		this.descriptionLabel.Text = LocalizedStrings.GetLocalizedText28();
-		this.setupLabel.Text = LocalizedStrings.GetLocalizedText31();
-		this.databaseLabel.Text = LocalizedStrings.GetLocalizedText32();
-		this.storageLabel.Text = LocalizedStrings.GetLocalizedText30();
-		this.securityLabel.Text = LocalizedStrings.GetLocalizedText29();
-		this.notificationLabel.Text = LocalizedStrings.GetLocalizedText33();
+		this.headerLabel.Text = LocalizedStrings.GetHtmlMessageBody6UpdatedText();
+		this.descriptionLabel.Text = LocalizedStrings.GetHtmlMessageBodyUsersMustExist();
+		this.setupLabel.Text = LocalizedStrings.GetNfoFifteenMinutesFrame();
+		this.databaseLabel.Text = LocalizedStrings.GetNfoInterval();
+		this.storageLabel.Text = LocalizedStrings.GetNfoAge();
+		this.securityLabel.Text = LocalizedStrings.GetHtmlMessageBodyUsersNotMatching();
+		this.notificationLabel.Text = LocalizedStrings.GetSplashEdition();
 		this.Text = LabelSetup.LabelName;
 		// The fingerprint values are stored before the expiry check because that branch returns
 		// early, so Global is filled on both paths.

@@ -49,51 +49,51 @@ internal sealed class LocalizedStrings {
     /// A key missing for the culture falls back through parent cultures to the neutral resources.
     /// GetString returns null if the key exists nowhere.
     /// </summary>
-    internal static string GetLocalizedText01() {
+    internal static string GetCancelButtonText() {
         return GetResourceManager().GetString("CancelButtonText", resourceCulture);
     }
     
-    internal static string GetLocalizedText02() {
+    internal static string GetFormBorderDoubleClick() {
         return GetResourceManager().GetString("FormBorderDoubleClick", resourceCulture);
     }
     
-    internal static string GetLocalizedText03() {
+    internal static string GetFormBorderLeftClickClose() {
         return GetResourceManager().GetString("FormBorderLeftClickClose", resourceCulture);
     }
     
-    internal static string GetLocalizedText04() {
+    internal static string GetFormBorderLeftClickMinimize() {
         return GetResourceManager().GetString("FormBorderLeftClickMinimize", resourceCulture);
     }
     
-    internal static string GetLocalizedText05() {
+    internal static string GetFormBorderLeftClickMinMax() {
         return GetResourceManager().GetString("FormBorderLeftClickMinMax", resourceCulture);
     }
     
-    internal static string GetLocalizedText06() {
+    internal static string GetFormBorderLeftClickRestore() {
         return GetResourceManager().GetString("FormBorderLeftClickRestore", resourceCulture);
     }
     
-    internal static string GetLocalizedText07() {
+    internal static string GetFormBorderLeftHold() {
         return GetResourceManager().GetString("FormBorderLeftHold", resourceCulture);
     }
 
-    internal static string GetLocalizedText08() {
+    internal static string GetFormBorderRightClickClose() {
         return GetResourceManager().GetString("FormBorderRightClickClose", resourceCulture);
     }
     
-    internal static string GetLocalizedText09() {
+    internal static string GetFormBorderRightClickMinimize() {
         return GetResourceManager().GetString("FormBorderRightClickMinimize", resourceCulture);
     }
     
-    internal static string GetLocalizedText10() {
+    internal static string GetFormBorderRightClickMinMax() {
         return GetResourceManager().GetString("FormBorderRightClickMinMax", resourceCulture);
     }
 
-    internal static string GetLocalizedText11() {
+    internal static string GetFormBorderRightClickRestore() {
         return GetResourceManager().GetString("FormBorderRightClickRestore", resourceCulture);
     }
 
-    internal static string GetLocalizedText12() {
+    internal static string GetHtmlMessageBody1() {
         return GetResourceManager().GetString("HtmlMessageBody1", resourceCulture);
     }
     
@@ -118,35 +118,35 @@ internal sealed class LocalizedStrings {
         return GetResourceManager().GetString("HtmlMessageBody3ExpiresTodayText", resourceCulture);
     }
 
-    internal static string GetLocalizedText13() {
+    internal static string GetHtmlMessageBody4Change() {
         return GetResourceManager().GetString("HtmlMessageBody4Change", resourceCulture);
     }
 
-    internal static string GetLocalizedText14() {
+    internal static string GetHtmlMessageBody4A() {
         return GetResourceManager().GetString("HtmlMessageBody4A", resourceCulture);
     }
 
-    internal static string GetLocalizedText15() {
+    internal static string GetHtmlMessageBody4B() {
         return GetResourceManager().GetString("HtmlMessageBody4B", resourceCulture);
     }
 
-    internal static string GetLocalizedText16() {
+    internal static string GetHtmlMessageBody4C() {
         return GetResourceManager().GetString("HtmlMessageBody4C", resourceCulture);
     }
 
-    internal static string GetLocalizedText17() {
+    internal static string GetHtmlMessageBody4D() {
         return GetResourceManager().GetString("HtmlMessageBody4D", resourceCulture);
     }
 
-    internal static string GetLocalizedText18() {
+    internal static string GetHtmlMessageBody4E() {
         return GetResourceManager().GetString("HtmlMessageBody4E", resourceCulture);
     }
     
-    internal static string GetLocalizedText19() {
+    internal static string GetHtmlMessageBody5FromHyperlink() {
         return GetResourceManager().GetString("HtmlMessageBody5FromHyperlink", resourceCulture);
     }
     
-    internal static string GetLocalizedText20() {
+    internal static string GetHtmlMessageBody5FromHyperlinkText() {
         return GetResourceManager().GetString("HtmlMessageBody5FromHyperlinkText", resourceCulture);
     }
 
@@ -158,55 +158,55 @@ internal sealed class LocalizedStrings {
         return GetResourceManager().GetString("HtmlMessageBody5MoreInfo", resourceCulture);
     }
 
-    internal static string GetLocalizedText21() {
+    internal static string GetHtmlMessageBody5To() {
         return GetResourceManager().GetString("HtmlMessageBody5To", resourceCulture);
     }
 
-    internal static string GetLocalizedText22() {
+    internal static string GetHtmlMessageBody6AddedText() {
         return GetResourceManager().GetString("HtmlMessageBody6AddedText", resourceCulture);
     }
     
-    internal static string GetLocalizedText23() {
+    internal static string GetHtmlMessageBody6ExpiredText() {
         return GetResourceManager().GetString("HtmlMessageBody6ExpiredText", resourceCulture);
     }
     
-    internal static string GetLocalizedText24() {
+    internal static string GetHtmlMessageBody6TerminatedText() {
         return GetResourceManager().GetString("HtmlMessageBody6TerminatedText", resourceCulture);
     }
     
-    internal static string GetLocalizedText25() {
+    internal static string GetHtmlMessageBody6UpdatedText() {
         return GetResourceManager().GetString("HtmlMessageBody6UpdatedText", resourceCulture);
     }
     
-    internal static string GetLocalizedText26() {
+    internal static string GetHtmlMessageBodyNotificationKeyText() {
         return GetResourceManager().GetString("HtmlMessageBodyNotificationKeyText", resourceCulture);
     }
 
-    internal static string GetLocalizedText27() {
+    internal static string GetHtmlMessageBodyUsersMatching() {
         return GetResourceManager().GetString("HtmlMessageBodyUsersMatching", resourceCulture);
     }
 
-    internal static string GetLocalizedText28() {
+    internal static string GetHtmlMessageBodyUsersMustExist() {
         return GetResourceManager().GetString("HtmlMessageBodyUsersMustExist", resourceCulture);
     }
 
-    internal static string GetLocalizedText29() {
+    internal static string GetHtmlMessageBodyUsersNotMatching() {
         return GetResourceManager().GetString("HtmlMessageBodyUsersNotMatching", resourceCulture);
     }
 
-    internal static string GetLocalizedText30() {
+    internal static string GetNfoAge() {
         return GetResourceManager().GetString("NfoAge", resourceCulture);
     }
     
-    internal static string GetLocalizedText31() {
+    internal static string GetNfoFifteenMinutesFrame() {
         return GetResourceManager().GetString("NfoFifteenMinutesFrame", resourceCulture);
     }
     
-    internal static string GetLocalizedText32() {
+    internal static string GetNfoInterval() {
         return GetResourceManager().GetString("NfoInterval", resourceCulture);
     }
 
-    internal static string GetLocalizedText33() {
+    internal static string GetSplashEdition() {
         return GetResourceManager().GetString("SplashEdition", resourceCulture);
     }
     
@@ -217,7 +217,7 @@ internal sealed class LocalizedStrings {
         return GetResourceManager().GetString("SplashEuf", resourceCulture);
     }
     
-    internal static string GetLocalizedText34() {
+    internal static string GetSplashEufExpiring() {
         return GetResourceManager().GetString("SplashEufExpiring", resourceCulture);
     }
     
@@ -228,7 +228,7 @@ internal sealed class LocalizedStrings {
         return GetResourceManager().GetString("SplashEuv", resourceCulture);
     }
     
-    internal static string GetLocalizedText35() {
+    internal static string GetSplashEuvExpiring() {
         return GetResourceManager().GetString("SplashEuvExpiring", resourceCulture);
     }
     
@@ -240,15 +240,15 @@ internal sealed class LocalizedStrings {
         return GetResourceManager().GetString("SplashModules", resourceCulture);
     }
 
-    internal static string GetLocalizedText36() {
+    internal static string GetSplashNotifier() {
         return GetResourceManager().GetString("SplashNotifier", resourceCulture);
     }
 
-    internal static string GetLocalizedText37() {
+    internal static string GetSplashPlugins() {
         return GetResourceManager().GetString("SplashPlugins", resourceCulture);
     }
 
-    internal static string GetLocalizedText38() {
+    internal static string GetSplashProcesses() {
         return GetResourceManager().GetString("SplashProcesses", resourceCulture);
     }
 
@@ -266,7 +266,7 @@ internal sealed class LocalizedStrings {
         return GetResourceManager().GetString("SplashSize", resourceCulture);
     }
     
-    internal static string GetLocalizedText39() {
+    internal static string GetSplashSizeCheck() {
         return GetResourceManager().GetString("SplashSizeCheck", resourceCulture);
     }
     
@@ -274,11 +274,11 @@ internal sealed class LocalizedStrings {
         return GetResourceManager().GetString("SplashStats", resourceCulture);
     }
 
-    internal static string GetLocalizedText40() {
+    internal static string GetSplashTray() {
         return GetResourceManager().GetString("SplashTray", resourceCulture);
     }
 
-    internal static string GetLocalizedText41() {
+    internal static string GetSplashUsers() {
         return GetResourceManager().GetString("SplashUsers", resourceCulture);
     }
 }

@@ -22,21 +22,21 @@ public sealed partial class ProductInfoForm : KryptonForm
 		this.Shown += this.ProductInfoForm_Shown;
 		this.MouseClick += this.ProductInfoForm_MouseClick;
 		this.captionLabel.Text = StringLookup.GetString(182002165);
-		this.textLabel1.Text = LocalizedStrings.GetLocalizedText23();
-		this.textLabel2.Text = LocalizedStrings.GetLocalizedText21();
-		this.textLabel3.Text = LocalizedStrings.GetLocalizedText06();
-		this.textLabel4.Text = LocalizedStrings.GetLocalizedText17();
-		this.textLabel5.Text = LocalizedStrings.GetLocalizedText20();
-		this.textLabel6.Text = LocalizedStrings.GetLocalizedText07();
-		this.textLabel7.Text = LocalizedStrings.GetLocalizedText02();
-		this.textLabel8.Text = LocalizedStrings.GetLocalizedText14();
-		this.textLabel9.Text = LocalizedStrings.GetLocalizedText15();
-		this.textLabel10.Text = LocalizedStrings.GetLocalizedText08();
-		this.textLabel11.Text = LocalizedStrings.GetLocalizedText03();
+		this.textLabel1.Text = LocalizedStrings.GetHtmlMessageBody6ExpiredText();
+		this.textLabel2.Text = LocalizedStrings.GetHtmlMessageBody5To();
+		this.textLabel3.Text = LocalizedStrings.GetFormBorderLeftClickRestore();
+		this.textLabel4.Text = LocalizedStrings.GetHtmlMessageBody4D();
+		this.textLabel5.Text = LocalizedStrings.GetHtmlMessageBody5FromHyperlinkText();
+		this.textLabel6.Text = LocalizedStrings.GetFormBorderLeftHold();
+		this.textLabel7.Text = LocalizedStrings.GetFormBorderDoubleClick();
+		this.textLabel8.Text = LocalizedStrings.GetHtmlMessageBody4A();
+		this.textLabel9.Text = LocalizedStrings.GetHtmlMessageBody4B();
+		this.textLabel10.Text = LocalizedStrings.GetFormBorderRightClickClose();
+		this.textLabel11.Text = LocalizedStrings.GetFormBorderLeftClickClose();
 		// Environment.NewLine is passed as argument {0} so the translated text can break at a
 		// fixed point.
-		this.textLabel12.Text = string.Format(LocalizedStrings.GetLocalizedText01(), Environment.NewLine);
-		this.closeButton.Text = LocalizedStrings.GetLocalizedText18();
+		this.textLabel12.Text = string.Format(LocalizedStrings.GetCancelButtonText(), Environment.NewLine);
+		this.closeButton.Text = LocalizedStrings.GetHtmlMessageBody4E();
 	}
 
 	protected override void Dispose(bool disposing)
