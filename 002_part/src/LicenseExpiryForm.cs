@@ -19,12 +19,12 @@ public sealed partial class LicenseExpiryForm : KryptonForm
 		this.Icon = ImageResources.Main;
 		LocalizedStrings.SetCulture(new CultureInfo(Mutual.MyCultureInfo()));
 		// Negative values are clamped to zero so a hidden item cannot lower the total.
-		int num = sbStorageText > -1 ? sbStorageText : 0;
-		int num2 = sbDatabaseText > -1 ? sbDatabaseText : 0;
-		int num3 = sbSetupText > -1 ? sbSetupText : 0;
-		int num4 = sbSecurityText > -1 ? sbSecurityText : 0;
-		int num5 = sbNotificationText > -1 ? sbNotificationText : 0;
-		this.totalCount = num + num2 + num3 + num4 + num5;
+		int storage = sbStorageText > -1 ? sbStorageText : 0;
+		int database = sbDatabaseText > -1 ? sbDatabaseText : 0;
+		int setup = sbSetupText > -1 ? sbSetupText : 0;
+		int security = sbSecurityText > -1 ? sbSecurityText : 0;
+		int notification = sbNotificationText > -1 ? sbNotificationText : 0;
+		this.totalCount = storage + database + setup + security + notification;
 		this.config = configSplash;
 		// This total message is only the default; it is replaced further down when expiry falls
 		// within the two-week window.
@@ -78,10 +78,10 @@ public sealed partial class LicenseExpiryForm : KryptonForm
 			this.notificationLabel.Visible = true;
 			this.notificationCount.Visible = true;
 		}
-		string text = Mutual.MyCultureInfo();
+		string culture = Mutual.MyCultureInfo();
 		// For these three cultures the button font is replaced with one using GDI character set
 		// 204 at 9 pt bold.
-		if (text == StringLookup.GetString(182005903) || text == StringLookup.GetString(182005894) || text == StringLookup.GetString(182006649))
+		if (culture == StringLookup.GetString(182005903) || culture == StringLookup.GetString(182005894) || culture == StringLookup.GetString(182006649))
 		{
 			this.closeButton.StateCommon.Content.ShortText.Font = new Font(StringLookup.GetString(182006640), 9f, FontStyle.Bold, GraphicsUnit.Point, 204);
 		}
@@ -89,26 +89,26 @@ public sealed partial class LicenseExpiryForm : KryptonForm
 		// or 15 the counts message stays and NeedsRenewal is cleared.
 		if (configSplash.WillExpireInDays >= -14 && configSplash.WillExpireInDays <= 14)
 		{
-			string text3;
+			string statusText;
 			// 0 means today, 1 tomorrow, above 1 a day count, and any negative value inside the
 			// window means already expired (e.g. -3).
 			if (configSplash.WillExpireInDays == 0)
 			{
-				text3 = string.Format(LocalizedStrings.GetExpiresTodayFormat(), LabelSetup.LabelName);
+				statusText = string.Format(LocalizedStrings.GetExpiresTodayFormat(), LabelSetup.LabelName);
 			}
 			else if (configSplash.WillExpireInDays == 1)
 			{
-				text3 = string.Format(LocalizedStrings.GetExpiresTomorrowFormat(), LabelSetup.LabelName, configSplash.WillExpireInDays);
+				statusText = string.Format(LocalizedStrings.GetExpiresTomorrowFormat(), LabelSetup.LabelName, configSplash.WillExpireInDays);
 			}
 			else if (configSplash.WillExpireInDays > 1)
 			{
-				text3 = string.Format(LocalizedStrings.GetExpiresInDaysFormat(), LabelSetup.LabelName, configSplash.WillExpireInDays);
+				statusText = string.Format(LocalizedStrings.GetExpiresInDaysFormat(), LabelSetup.LabelName, configSplash.WillExpireInDays);
 			}
 			else
 			{
-				text3 = string.Format(LocalizedStrings.GetExpiredFormat(), LabelSetup.LabelName);
+				statusText = string.Format(LocalizedStrings.GetExpiredFormat(), LabelSetup.LabelName);
 			}
-			this.statusLabel.Text = text3;
+			this.statusLabel.Text = statusText;
 			// The expiry message takes over the activation label's place, which is then hidden so
 			// the two do not overlap.
 			this.statusLabel.Location = this.activationLabel.Location;
