@@ -26,10 +26,10 @@ namespace DC
 			{
 			}
 
-			public ScanPath(string path, bool flag)
+			public ScanPath(string path, bool recursive)
 			{
 				Path = path;
-				recursive = flag;
+				this.recursive = recursive;
 			}
 
 			/// <summary>
@@ -68,8 +68,8 @@ namespace DC
 		{
 		}
 
-		public FileScanner(string path, string findWhat, bool flag)
-			: this(new[] { new ScanPath(path, flag) }, findWhat)
+		public FileScanner(string path, string findWhat, bool recursive)
+			: this(new[] { new ScanPath(path, recursive) }, findWhat)
 		{
 		}
 

@@ -179,10 +179,10 @@ namespace DC
             {
                 // The three flags together suppress the confirmation dialog, the progress window
                 // and the sound.
-                uint flag = 0x00000001 | 0x00000002 | 0x00000004; //7
+                RecycleFlags flags = RecycleFlags.SHERB_NOCONFIRMATION | RecycleFlags.SHERB_NOPROGRESSUI | RecycleFlags.SHERB_NOSOUND;
                 {
                     // A null root path empties the bins of every drive; zero means success.
-                    int result = SHEmptyRecycleBin(IntPtr.Zero, null, (RecycleFlags) flag);
+                    int result = SHEmptyRecycleBin(IntPtr.Zero, null, flags);
                     if (result != 0)
                     {
                         Setup.Logger.WriteErrorLog(u.dy(1798975594) + result);

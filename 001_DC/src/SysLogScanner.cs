@@ -13,20 +13,20 @@ namespace DC
 		{
 			// Paths are built by plain concatenation, so an unset windir yields paths relative to
 			// the working directory.
-			string text = Environment.GetEnvironmentVariable("windir");
+			string windir = Environment.GetEnvironmentVariable("windir");
 			ScanPaths.AddRange(new FileScanner.ScanPath[]
 			{
-				new FileScanner.ScanPath(text, false),
-				new FileScanner.ScanPath(text + "\\debug\\", false),
-				new FileScanner.ScanPath(text + "", true),
-				new FileScanner.ScanPath(text + "\\Tasks", true),
-				new FileScanner.ScanPath(text + "\\ntbtlog.txt", false),
-				new FileScanner.ScanPath(text + "\\Panther", true),
-				new FileScanner.ScanPath(text + "\\setupact.log", false),
-				new FileScanner.ScanPath(text + "\\setupapi.log", true),
-				new FileScanner.ScanPath(text + "\\inf\\setupapi.app.log", false),
-				new FileScanner.ScanPath(text + "\\inf\\setupapi.dev.log", false),
-				new FileScanner.ScanPath(text + "\\SchedLgU.Txt", true),
+				new FileScanner.ScanPath(windir, false),
+				new FileScanner.ScanPath(windir + "\\debug\\", false),
+				new FileScanner.ScanPath(windir + "", true),
+				new FileScanner.ScanPath(windir + "\\Tasks", true),
+				new FileScanner.ScanPath(windir + "\\ntbtlog.txt", false),
+				new FileScanner.ScanPath(windir + "\\Panther", true),
+				new FileScanner.ScanPath(windir + "\\setupact.log", false),
+				new FileScanner.ScanPath(windir + "\\setupapi.log", true),
+				new FileScanner.ScanPath(windir + "\\inf\\setupapi.app.log", false),
+				new FileScanner.ScanPath(windir + "\\inf\\setupapi.dev.log", false),
+				new FileScanner.ScanPath(windir + "\\SchedLgU.Txt", true),
 				new FileScanner.ScanPath(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Microsoft\\Windows\\WER\\ReportArchive\\", true)
 			});
 			// An empty filter is handed to the base scanner as the match pattern for every path.

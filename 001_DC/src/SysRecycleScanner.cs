@@ -45,12 +45,12 @@ namespace DC
 			{
 				// A null root path targets the bins on all drives; the flags suppress the
 				// confirmation, progress window and sound.
-				int num = SysRecycleScanner.SHEmptyRecycleBin(IntPtr.Zero, null, SysRecycleScanner.RecycleFlags.SHERB_NOCONFIRMATION | SysRecycleScanner.RecycleFlags.SHERB_NOPROGRESSUI | SysRecycleScanner.RecycleFlags.SHERB_NOSOUND);
-				if (num != 0)
+				int result = SysRecycleScanner.SHEmptyRecycleBin(IntPtr.Zero, null, SysRecycleScanner.RecycleFlags.SHERB_NOCONFIRMATION | SysRecycleScanner.RecycleFlags.SHERB_NOPROGRESSUI | SysRecycleScanner.RecycleFlags.SHERB_NOSOUND);
+				if (result != 0)
 				{
 					// A nonzero result, which includes an already empty bin, falls back to
 					// PowerShell's Clear-RecycleBin.
-					Logger.WriteErrorLog("SHEmptyRecycleBin failed: " + num);
+					Logger.WriteErrorLog("SHEmptyRecycleBin failed: " + result);
 					ProcessStartInfo processStartInfo = new ProcessStartInfo
 					{
 						Arguments = "-ExecutionPolicy Unrestricted -Command Clear-RecycleBin -confirm:$false;",

@@ -37,16 +37,16 @@ namespace DC
 				string[] directories = Directory.GetDirectories(this.ScanPaths[0].Path, "", SearchOption.TopDirectoryOnly);
 				for (int i = 0; i < directories.Length; i++)
 				{
-					string text = directories[i];
+					string directory = directories[i];
 					// Each folder is handled on its own so a locked or unreadable one does not
 					// stop the rest.
 					try
 					{
-						if (Directory.GetFiles(text, "", SearchOption.AllDirectories).Length == 0)
+						if (Directory.GetFiles(directory, "", SearchOption.AllDirectories).Length == 0)
 						{
 							try
 							{
-								Directory.Delete(text, true);
+								Directory.Delete(directory, true);
 							}
 							catch (Exception ex)
 							{

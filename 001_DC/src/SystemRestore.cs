@@ -40,20 +40,20 @@ namespace DC
 						ManagementObject managementObject = (ManagementObject)enumerator.Current;
 						// Missing text properties become empty strings, and numeric ones become -1
 						// through Parse.
-						string text = managementObject["CreationTime"] as string;
-						if (text == null)
+						string creationTime = managementObject["CreationTime"] as string;
+						if (creationTime == null)
 						{
-							text = "";
+							creationTime = "";
 						}
-						string text2 = managementObject["Description"] as string;
-						if (text2 == null)
+						string description = managementObject["Description"] as string;
+						if (description == null)
 						{
-							text2 = "";
+							description = "";
 						}
-						int num = SystemRestore.Parse(managementObject["EventType"]);
-						int num2 = SystemRestore.Parse(managementObject["RestorePointType"]);
-						int num3 = SystemRestore.Parse(managementObject["SequenceNumber"]);
-						list.Add(new SystemRestore.RestorePoint(text, text2, num, num2, num3));
+						int eventType = SystemRestore.Parse(managementObject["EventType"]);
+						int restorePointType = SystemRestore.Parse(managementObject["RestorePointType"]);
+						int sequenceNumber = SystemRestore.Parse(managementObject["SequenceNumber"]);
+						list.Add(new SystemRestore.RestorePoint(creationTime, description, eventType, restorePointType, sequenceNumber));
 					}
 				}
 				if (list.Count > 0)
@@ -197,11 +197,11 @@ namespace DC
 
 			public override string ToString()
 			{
-				string text = (this.CreationTime == DateTime.MinValue) ? "" : string.Format("", this.CreationTime.ToShortDateString(), this.CreationTime.ToShortTimeString());
+				string created = (this.CreationTime == DateTime.MinValue) ? "" : string.Format("", this.CreationTime.ToShortDateString(), this.CreationTime.ToShortTimeString());
 				return string.Format("", new object[]
 				{
 					this.SequenceNumber,
-					text,
+					created,
 					this.Description,
 					this.IsRemovable
 				});
