@@ -75,10 +75,10 @@ namespace DC
 			{
 				var wfs = (WipeItem)this.Items[index];
 				wfs.Worker = worker;
-				// The handler is removed before it is added, so go runs once per step however
-				// often this runs.
-				wfs.OnStepDone -= go;
-				wfs.OnStepDone += go;
+				// The handler is removed before it is added, so WipeStepDone runs once per
+				// step however often this runs.
+				wfs.OnStepDone -= WipeStepDone;
+				wfs.OnStepDone += WipeStepDone;
 				this._stepCount = this._stepCount + wfs.StepsToDo;
 			}
 
@@ -93,7 +93,7 @@ namespace DC
 			return this.DeletedCount;
 		}
 
-		private void go()
+		private void WipeStepDone()
 		{
 			this._stepDone++;
 			// Percent of all steps; with 4 of 8 steps done it reports 50.
