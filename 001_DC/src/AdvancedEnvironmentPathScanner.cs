@@ -43,7 +43,7 @@ namespace DC
 		/// Rebuilds each scope's Path without the listed directories of that scope, excluded ones
 		/// kept, and writes it back to the registry when it changed.
 		/// </summary>
-		public override int DeleteTargets(int howMany, bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
+		public override int DeleteTargets(int howMany, bool wipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
 		{
 			if (this.Items.Count == 0)
 			{

@@ -53,7 +53,7 @@ namespace DC
 		/// <summary>
 		/// Wipes the free space of each listed fixed drive and reports progress per step.
 		/// </summary>
-		public override int DeleteTargets(int howMany, bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
+		public override int DeleteTargets(int howMany, bool wipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
 		{
 			if (this.Items.Count == 0)
 			{
@@ -84,7 +84,7 @@ namespace DC
 
 			foreach (IItem intem in this.Items)
 			{
-				if (((WipeItem)intem).DeleteTarget(whipeFreeSpace))
+				if (((WipeItem)intem).DeleteTarget(wipeFreeSpace))
 				{
 					this.DeletedCount++;
 				}

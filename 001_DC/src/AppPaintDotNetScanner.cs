@@ -13,9 +13,9 @@ namespace DC
 		{
 		}
 
-		public override int DeleteTargets(int howMany, bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
+		public override int DeleteTargets(int howMany, bool wipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
 		{
-			base.DeleteTargets(howMany, whipeFreeSpace, worker, ea, fromDeepClean);
+			base.DeleteTargets(howMany, wipeFreeSpace, worker, ea, fromDeepClean);
 
 			// Subfolders are removed after the files, since a folder is deleted only when it is
 			// empty.

@@ -143,20 +143,20 @@ namespace DC
         /// Deletes the items from the disk or registry.
         /// </summary>
         /// <param name="howMany">How many items to process. To process all items pass -1</param>
-        /// <param name="whipeFreeSpace">If true the files and chats will be wiped off (overwritted.)</param>
+        /// <param name="wipeFreeSpace">If true the files and chats will be wiped off (overwritted.)</param>
         /// <returns>Returns the number of deleted items.</returns>
         public override int DeleteTargets
         (
             int howMany,
-            bool whipeFreeSpace,
+            bool wipeFreeSpace,
             BackgroundWorker worker, DoWorkEventArgs ea,
             bool fromDeepClean
         )
         {
-            this.DeletedCount = m_fileScanner.DeleteTargets ( howMany, whipeFreeSpace, worker, ea, fromDeepClean);
+            this.DeletedCount = m_fileScanner.DeleteTargets ( howMany, wipeFreeSpace, worker, ea, fromDeepClean);
             if(worker.CancellationPending)
                 return this.DeletedCount;
-            this.DeletedCount += m_fileScanner2.DeleteTargets ( howMany, whipeFreeSpace, worker, ea, fromDeepClean );
+            this.DeletedCount += m_fileScanner2.DeleteTargets ( howMany, wipeFreeSpace, worker, ea, fromDeepClean );
             if ( worker.CancellationPending )
                 return this.DeletedCount;
 

@@ -56,9 +56,9 @@ namespace DC
 							// Column positions 0, 1 and 2 are read as id, current path and the
 							// third field; a change in the table's column order shifts these
 							// values.
-							string tfo = reader.GetString(2);
+							string targetPath = reader.GetString(2);
 
-							DownloadItem item = new DownloadItem(id, currentPath, tfo, chDatabasePath);
+							DownloadItem item = new DownloadItem(id, currentPath, targetPath, chDatabasePath);
 							AddItem(item);
 							OnFound(this, new FoundEventArgs(item));
                         }
@@ -87,7 +87,7 @@ namespace DC
 		/// Deletes each listed download row by id and reports progress as a percentage of all
 		/// listed items, so it can stay below 100 when some items belong to another database.
 		/// </summary>
-		public override int DeleteTargets(int howMany, bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
+		public override int DeleteTargets(int howMany, bool wipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
 		{
 			DeletedCount = 0;
 			int totalCount = this.Count;

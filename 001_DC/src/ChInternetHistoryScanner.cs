@@ -44,7 +44,7 @@ namespace DC
 			GetHistory (out this.urls, worker);
 		}
 
-		public override int DeleteTargets(bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
+		public override int DeleteTargets(bool wipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
 		{
 			this.DeletedCount = ClearHistory(this.urls);
 			return this.DeletedCount;

@@ -15,7 +15,7 @@ namespace DC
     /// </summary>
     public class MmediaAdobeFlashScanner : FileScanner
     {
-        private string[] _rockroaches;
+        private string[] _folders;
 
         public MmediaAdobeFlashScanner()
             : base(
@@ -29,13 +29,13 @@ namespace DC
             string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + u.dy(1798976278);
             if (!Directory.Exists(path)) return;
             
-            _rockroaches = Directory.GetDirectories(path);
+            _folders = Directory.GetDirectories(path);
 
-            for (int i = 0; i < _rockroaches.Length; i++)
+            for (int i = 0; i < _folders.Length; i++)
             {
                 // Drops the first character of each folder name for the display name; a folder
                 // with an empty name would throw here.
-                string name = Path.GetFileName(_rockroaches[i]).Substring(1);
+                string name = Path.GetFileName(_folders[i]).Substring(1);
                 CookieItem item = new CookieItem(i, name, u.dy(1798975704), null);
                 AddItem(item);
 
@@ -45,22 +45,22 @@ namespace DC
 
         }
 
-        public override int DeleteTargets(int howMany, bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
+        public override int DeleteTargets(int howMany, bool wipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
         {
             // Base deletion runs first, then the folders found by the last Analyse are removed
             // recursively; folders already gone are skipped, and one that fails is logged.
-            DeletedCount = base.DeleteTargets(howMany, whipeFreeSpace, worker, ea, fromDeepClean);
+            DeletedCount = base.DeleteTargets(howMany, wipeFreeSpace, worker, ea, fromDeepClean);
 
             // Null until Analyse has found the parent folder, so deleting before analysing removes
             // only the base targets.
-            if (_rockroaches != null)
+            if (_folders != null)
             {
-                for (int i = 0; i < _rockroaches.Length; i++)
+                for (int i = 0; i < _folders.Length; i++)
                 {
                     try
                     {
-                        if (Directory.Exists(_rockroaches[i]))
-                            Directory.Delete(_rockroaches[i], true);
+                        if (Directory.Exists(_folders[i]))
+                            Directory.Delete(_folders[i], true);
                     }
                     catch (Exception ex)
                     {

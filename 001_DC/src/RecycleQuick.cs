@@ -49,7 +49,7 @@ namespace DC
 
         }
 
-        public override int DeleteTargets(int howMany, bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
+        public override int DeleteTargets(int howMany, bool wipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
         {
             DeletedCount = 0;
 
@@ -62,7 +62,7 @@ namespace DC
             return DeletedCount;
         }
 
-        public void StartCollecting(BackgroundWorker worker, bool fake0)
+        public void StartCollecting(BackgroundWorker worker, bool skipSize)
         {
             // Shell namespace folder 10 is the recycle bin; the COM object is released once the
             // walk ends.
@@ -75,9 +75,9 @@ namespace DC
                 if (worker != null && worker.CancellationPending) break;
                 
                 string name = fileItem.Path;
-                // A true fake0 skips the size lookup, which can recurse through whole folders, and
+                // A true skipSize skips the size lookup, which can recurse through whole folders, and
                 // counts each item as zero.
-                long size = fake0 ? 0 : GetFileSize(fileItem);
+                long size = skipSize ? 0 : GetFileSize(fileItem);
                 
 
                 FileItem item = new FileItem(name, size, fileItem.IsFolder);

@@ -53,9 +53,9 @@ namespace DC
 		/// Shortcut for the five-argument overload with howMany set to 0, which deletes nothing
 		/// unless fromDeepClean is true.
 		/// </summary>
-		public virtual int DeleteTargets(bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
+		public virtual int DeleteTargets(bool wipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
 		{
-			return this.DeleteTargets(0, whipeFreeSpace, worker, ea, fromDeepClean);
+			return this.DeleteTargets(0, wipeFreeSpace, worker, ea, fromDeepClean);
 		}
 
 		/// <summary>
@@ -64,7 +64,7 @@ namespace DC
 		/// <param name="howMany">Specifies how many items will be deleted. Pass -1 to delete all found items.</param>
 		/// <param name="worker">Working thread</param>
 		/// <param name="ea">Working thread event arguments</param>
-		public virtual int DeleteTargets(int howMany, bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
+		public virtual int DeleteTargets(int howMany, bool wipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
 		{
 			// Reset on every call, so CountDeleted reports only the most recent run.
 			DeletedCount = 0;
@@ -97,7 +97,7 @@ namespace DC
 						continue;
 					}
 
-					if (item.DeleteTarget(whipeFreeSpace))
+					if (item.DeleteTarget(wipeFreeSpace))
 					{
 						++DeletedCount;
 

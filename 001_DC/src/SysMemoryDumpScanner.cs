@@ -16,9 +16,9 @@ namespace DC
 		{
 		}
 
-		public override int DeleteTargets(int howMany, bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
+		public override int DeleteTargets(int howMany, bool wipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
 		{
-			base.DeleteTargets(howMany, whipeFreeSpace, worker, ea, fromDeepClean);
+			base.DeleteTargets(howMany, wipeFreeSpace, worker, ea, fromDeepClean);
 			// Subfolders are only removed when at least one file was deleted in this pass, leaving
 			// the tree alone when nothing matched.
 			if (this.DeletedCount != 0)

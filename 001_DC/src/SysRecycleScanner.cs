@@ -82,7 +82,7 @@ namespace DC
 			}
 		}
 
-		public override int DeleteTargets(int howMany, bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
+		public override int DeleteTargets(int howMany, bool wipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
 		{
 			this.EmptyRecycleBinFix();
 			// Reports every item found by Analyse as deleted, whether or not the shell call

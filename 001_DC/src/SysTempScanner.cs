@@ -27,9 +27,9 @@ namespace DC
 			base.Analyse(worker, ea);
 		}
 
-		public override int DeleteTargets(int howMany, bool whipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
+		public override int DeleteTargets(int howMany, bool wipeFreeSpace, BackgroundWorker worker, DoWorkEventArgs ea, bool fromDeepClean)
 		{
-			base.DeleteTargets(howMany, whipeFreeSpace, worker, ea, fromDeepClean);
+			base.DeleteTargets(howMany, wipeFreeSpace, worker, ea, fromDeepClean);
 			if (this.DeletedCount != 0)
 			{
 				// Only top-level folders of the temp path are checked; one holding no file at any

@@ -15,9 +15,9 @@ namespace DC
 		{
 		}
 
-		public override int DeleteTargets(int howMany, bool whipeFreeSpace, System.ComponentModel.BackgroundWorker worker, System.ComponentModel.DoWorkEventArgs ea, bool fromDeepClean)
+		public override int DeleteTargets(int howMany, bool wipeFreeSpace, System.ComponentModel.BackgroundWorker worker, System.ComponentModel.DoWorkEventArgs ea, bool fromDeepClean)
 		{
-			base.DeleteTargets(howMany, whipeFreeSpace, worker, ea, fromDeepClean);
+			base.DeleteTargets(howMany, wipeFreeSpace, worker, ea, fromDeepClean);
 			// Subfolders are removed after every delete pass, unlike the memory dump scanner which
 			// requires at least one deletion.
 			base.DeleteSubFolders();
