@@ -1,0 +1,9 @@
+namespace DC
+{
+	public enum Browser
+	{
+		Firefox,
+		Chrome,
+		InternetExplorer,
+	}
+}
