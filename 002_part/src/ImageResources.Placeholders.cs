@@ -1,4 +1,4 @@
-// Placeholders for Splash's images. The art is not part of the first commit: each image is a
+// Placeholders for Splash's images. The art is not part of this source: each image is a
 // blank (transparent) bitmap of the size its control shows, made once and reused, and Main is a
 // blank icon.
 using System.Drawing;
